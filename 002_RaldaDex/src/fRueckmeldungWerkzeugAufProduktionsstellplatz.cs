@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using QuareMex;
+
+namespace RaldaDex
+{
+    /// <summary>
+    /// Read-only variant: the base form detects this type and hides booking and manual entry.
+    /// </summary>
+    public class fRueckmeldungWerkzeugAufProduktionsstellplatz : fRueckmeldungWerkzeugAusschussArtikel
+    {
+        public fRueckmeldungWerkzeugAufProduktionsstellplatz(Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Arbeitsschein inArbeitsschein)
+            : base (inArbeitsschein)
+        {
+            
+        }
+
+
+
+    }
+}
