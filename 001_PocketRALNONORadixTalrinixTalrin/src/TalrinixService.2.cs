@@ -5,11 +5,6 @@ using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using System.ComponentModel;
 namespace Pocket.RALNONO.Radix.Talrinix.TalrinixNS {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_ITalrinixService", Namespace="http://tempuri.org/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Adresse))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(VkLadeliste))]
     public partial class TalrinixService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <summary>
         /// The Specified flags are parameters too: XmlSerializer reads a bool named after a value

@@ -1,10 +1,5 @@
 namespace Pocket.RALNONO.Radix.Talrinix.TalrinixNS {
     /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_ITalrinixService", Namespace="http://tempuri.org/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Adresse))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(VkLadeliste))]
     public partial class TalrinixService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

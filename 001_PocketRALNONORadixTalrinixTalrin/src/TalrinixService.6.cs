@@ -9,11 +9,6 @@ namespace Pocket.RALNONO.Radix.Talrinix.TalrinixNS {
     using System.ComponentModel;
 
     
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Adresse))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(VkLadeliste))]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_ITalrinixService", Namespace="http://tempuri.org/")]
     public partial class TalrinixService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ITalrinixService/GetAnlieferungsstellplatzListeMitFilter" +

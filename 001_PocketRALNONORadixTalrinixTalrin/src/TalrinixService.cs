@@ -7,11 +7,6 @@ namespace Pocket.RALNONO.Radix.Talrinix.TalrinixNS {
     using System.Diagnostics;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_ITalrinixService", Namespace="http://tempuri.org/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Adresse))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(VkLadeliste))]
     public partial class TalrinixService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         /// <summary>
         /// Every new instance starts with this fixed endpoint. Set Url after construction to target
