@@ -18,5 +18,33 @@ namespace RaldaDex.Tests
             Assert.False(string.IsNullOrEmpty(result.Exceptionmessage));
             Assert.Equal(result.Exceptionmessage, result.GetErrorFromServiceResult("DE"));
         }
+
+        [Fact]
+        public void GetErrorFromServiceResult_WaehltDieGefragteSprache()
+        {
+            ServiceResult result = new ServiceResult
+            {
+                ResultOK = false,
+                Exceptionmessage = "Exception",
+                Errormessage = new[] { new Errormessage { Language = "EN", Message = "not found" }, new Errormessage { Language = "DE", Message = "nicht gefunden" } }
+            };
+            Assert.Equal("nicht gefunden", Common.GetErrorFromServiceResult(result, "DE"));
+            Assert.Equal("not found", result.GetErrorFromServiceResult("IT"));
+        }
+
+        [Fact]
+        public void Save_WirdVonNeuemLoadSettingsGelesen()
+        {
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrameworkTest.ini"));
+            CommonSetting settings = Common.LoadSettings<CommonSetting>("FrameworkTest");
+            Assert.Equal("", settings.WebService);
+            settings.WebService = "http://127.0.0.1:1";
+            settings.Timeout = 1234;
+            settings.Save();
+
+            CommonSetting gelesen = Common.LoadSettings<CommonSetting>("FrameworkTest");
+            Assert.Equal("http://127.0.0.1:1", gelesen.WebService);
+            Assert.Equal(1234, gelesen.Timeout);
+        }
     }
 }
