@@ -307,6 +307,7 @@ namespace Pocket.RALNONO.Radix.Talrinix.TalrinixNS {
         /// Storing an element that is not an Errormessage into it throws
         /// ArrayTypeMismatchException, and it is null whenever Errormessage is null.
         /// </summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public IErrormessage[] ErrorMessage
         {
             get { return this.Errormessage; }

@@ -1,0 +1,247 @@
+// Stand-in for the back end: its state, held in memory and seeded at start from Daten.xml. Every
+// write of a handler changes these lists, so a later read shows the change.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+
+namespace TalrinixServer
+{
+    [XmlRoot("Daten")]
+    public class Zustand
+    {
+        [XmlElement("Benutzer")] public List<BenutzerSatz> Benutzer = new List<BenutzerSatz>();
+        /// <summary>Configuration keys; Bereich "" for plain keys, else the area of the setting.</summary>
+        [XmlElement("Einstellung")] public List<EinstellungSatz> Einstellungen = new List<EinstellungSatz>();
+        [XmlElement("Artikel")] public List<ArtikelSatz> Artikel = new List<ArtikelSatz>();
+        [XmlElement("Seriennummer")] public List<SeriennummerSatz> Seriennummern = new List<SeriennummerSatz>();
+        [XmlElement("Depot")] public List<DepotSatz> Depots = new List<DepotSatz>();
+        [XmlElement("Stellplatz")] public List<StellplatzSatz> Stellplaetze = new List<StellplatzSatz>();
+        [XmlElement("Bestand")] public List<BestandSatz> Bestand = new List<BestandSatz>();
+        [XmlElement("Lager")] public List<LagerSatz> Lager = new List<LagerSatz>();
+
+        /// <summary>Protocol entries, print jobs and correction items: written, never read back by the program.</summary>
+        [XmlIgnore] public List<string> Protokoll = new List<string>();
+        [XmlIgnore] public List<string> Druckjobs = new List<string>();
+        [XmlIgnore] public List<string> Korrekturen = new List<string>();
+
+        private int naechsteId = 1000;
+
+        public static Zustand Laden(string datei)
+        {
+            using (Stream s = File.OpenRead(datei))
+            {
+                return (Zustand)new XmlSerializer(typeof(Zustand)).Deserialize(s);
+            }
+        }
+
+        public string NeueId(string praefix)
+        {
+            return praefix + (naechsteId++);
+        }
+
+        public void Protokollieren(string liste, List<string> ziel, string text)
+        {
+            ziel.Add(text);
+            Console.WriteLine("{0}: {1}", liste, text);
+        }
+
+        public string Einstellung(string bereich, string schluessel)
+        {
+            EinstellungSatz e = Einstellungen.FirstOrDefault(q => q.Bereich == bereich && q.Schluessel == schluessel);
+            return e == null ? null : e.Wert;
+        }
+
+        public ArtikelSatz ArtikelVonId(string artid)
+        {
+            return Artikel.FirstOrDefault(q => q.Artid == artid);
+        }
+
+        public StellplatzSatz StellplatzVonId(string stplid)
+        {
+            return Stellplaetze.FirstOrDefault(q => q.Stplid == stplid);
+        }
+
+        public StellplatzSatz StellplatzVonKode(string kode)
+        {
+            return Stellplaetze.FirstOrDefault(q => string.Equals(q.Stplkode, (kode ?? "").Trim(), StringComparison.OrdinalIgnoreCase));
+        }
+
+        public SeriennummerSatz SeriennummerVonId(string snid)
+        {
+            return Seriennummern.FirstOrDefault(q => q.Snid == snid);
+        }
+
+        /// <summary>Stock rows of a location (or of a depot without location); "" or null matches every value.</summary>
+        public IEnumerable<BestandSatz> Bestaende(string stplid, string artid, string snid)
+        {
+            return Bestand.Where(q => (string.IsNullOrEmpty(stplid) || q.Stplid == stplid)
+                && (string.IsNullOrEmpty(artid) || q.Artid == artid)
+                && (string.IsNullOrEmpty(snid) || q.Snid == snid));
+        }
+
+        public double Menge(string stplid, string artid, string snid)
+        {
+            return Bestaende(stplid, artid, snid).Sum(q => q.Menge);
+        }
+
+        /// <summary>
+        /// Adds (or with a negative quantity removes) stock on one row; the row is made when missing.
+        /// </summary>
+        public void Buchen(string depotid, string stplid, string artid, string snid, double menge)
+        {
+            stplid = stplid ?? "";
+            snid = snid ?? "";
+            if (!string.IsNullOrEmpty(stplid) && string.IsNullOrEmpty(depotid))
+            {
+                StellplatzSatz stpl = StellplatzVonId(stplid);
+                depotid = stpl == null ? "" : stpl.Depotid;
+            }
+            BestandSatz zeile = Bestand.FirstOrDefault(q => q.Stplid == stplid && q.Depotid == depotid && q.Artid == artid && q.Snid == snid);
+            if (zeile == null)
+            {
+                zeile = new BestandSatz { Depotid = depotid, Stplid = stplid, Artid = artid, Snid = snid, Eingang = DateTime.Today };
+                Bestand.Add(zeile);
+            }
+            zeile.Menge = Math.Round(zeile.Menge + menge, 6);
+        }
+
+        /// <summary>
+        /// Moves stock from one place to another and records the movement in the stock document
+        /// lagerid (a new one when empty). With pruefen, a source short of stock is refused and the
+        /// German reason is returned; null means booked.
+        /// </summary>
+        public string Umbuchen(ref string lagerid, string artid, string snid, double menge, string depotQ, string stplQ, string depotZ, string stplZ, bool pruefen, out BewegungSatz bewegung)
+        {
+            bewegung = null;
+            if (ArtikelVonId(artid) == null)
+            {
+                return "Artikel nicht gefunden";
+            }
+            if (pruefen && Bestand.Where(q => q.Artid == artid && (string.IsNullOrEmpty(snid) || q.Snid == snid) && q.Stplid == (stplQ ?? "") && (!string.IsNullOrEmpty(stplQ) || q.Depotid == depotQ)).Sum(q => q.Menge) < menge)
+            {
+                return "Menge nicht verfügbar";
+            }
+            Buchen(depotQ, stplQ, artid, snid, -menge);
+            Buchen(depotZ, stplZ, artid, snid, menge);
+            bewegung = Bewegung(ref lagerid, artid, snid, menge, stplQ, stplZ);
+            return null;
+        }
+
+        /// <summary>Appends a movement to the stock document lagerid, making the document when lagerid is empty or unknown.</summary>
+        public BewegungSatz Bewegung(ref string lagerid, string artid, string snid, double menge, string stplQ, string stplZ)
+        {
+            string id = lagerid;
+            LagerSatz lager = Lager.FirstOrDefault(q => q.Lagerid == id);
+            if (lager == null)
+            {
+                lager = new LagerSatz { Lagerid = NeueId("LAG"), Lagerjahrnummer = DateTime.Today.Year + "/" + (Lager.Count + 1) };
+                Lager.Add(lager);
+                lagerid = lager.Lagerid;
+            }
+            BewegungSatz bewegung = new BewegungSatz
+            {
+                Lagerbewid = NeueId("LBW"),
+                Position = lager.Bewegungen.Count + 1,
+                Artid = artid,
+                Snid = snid ?? "",
+                Menge = menge,
+                QuellStplid = stplQ ?? "",
+                ZielStplid = stplZ ?? ""
+            };
+            lager.Bewegungen.Add(bewegung);
+            return bewegung;
+        }
+    }
+
+    public class BenutzerSatz
+    {
+        [XmlAttribute] public string Kode;
+        [XmlAttribute] public string Name;
+    }
+
+    public class EinstellungSatz
+    {
+        [XmlAttribute] public string Bereich = "";
+        [XmlAttribute] public string Schluessel;
+        [XmlAttribute] public string Wert;
+    }
+
+    public class ArtikelSatz
+    {
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public string Artkode;
+        /// <summary>Further scan codes (e.g. EAN), separated by blanks.</summary>
+        [XmlAttribute] public string Scankodes = "";
+        [XmlAttribute] public string Bezeichnung;
+        [XmlAttribute] public string Suchtext = "";
+        [XmlAttribute] public string Firmaid = "";
+        [XmlAttribute] public string Koeid = "";
+        [XmlAttribute] public string Koaid = "";
+        [XmlAttribute] public string Massid = "";
+        [XmlAttribute] public string Masskode = "";
+        [XmlAttribute] public int Seriennummer;
+        [XmlAttribute] public double Nettogewicht;
+    }
+
+    public class SeriennummerSatz
+    {
+        [XmlAttribute] public string Snid;
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public string Nummer;
+    }
+
+    public class DepotSatz
+    {
+        [XmlAttribute] public string Depotid;
+        [XmlAttribute] public string Depotkode;
+        [XmlAttribute] public string Bezeichnung = "";
+        [XmlAttribute] public string Ort = "";
+        /// <summary>1 = stock is kept per location.</summary>
+        [XmlAttribute] public int Jestellplatz;
+        [XmlAttribute] public bool Inaktiv;
+    }
+
+    public class StellplatzSatz
+    {
+        [XmlAttribute] public string Stplid;
+        [XmlAttribute] public string Stplkode;
+        [XmlAttribute] public string Depotid;
+        [XmlAttribute] public Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzstatus Status = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzstatus.Verfuegbar;
+        [XmlAttribute] public string Palettenart = "";
+        [XmlAttribute] public Pocket.RALNONO.Radix.Talrinix.TalrinixNS.StaplerstellplatzArt Art = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.StaplerstellplatzArt.Nein;
+        [XmlAttribute] public bool Produktion;
+    }
+
+    public class BestandSatz
+    {
+        [XmlAttribute] public string Depotid = "";
+        /// <summary>"" for stock of a depot without locations.</summary>
+        [XmlAttribute] public string Stplid = "";
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public string Snid = "";
+        [XmlAttribute] public double Menge;
+        [XmlAttribute(DataType = "date")] public DateTime Eingang = DateTime.Today;
+        [XmlAttribute] public bool Gesperrt;
+    }
+
+    /// <summary>A stock document with its movements.</summary>
+    public class LagerSatz
+    {
+        [XmlAttribute] public string Lagerid;
+        [XmlAttribute] public string Lagerjahrnummer;
+        [XmlElement("Bewegung")] public List<BewegungSatz> Bewegungen = new List<BewegungSatz>();
+    }
+
+    public class BewegungSatz
+    {
+        [XmlAttribute] public string Lagerbewid;
+        [XmlAttribute] public int Position;
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public string Snid = "";
+        [XmlAttribute] public double Menge;
+        [XmlAttribute] public string QuellStplid = "";
+        [XmlAttribute] public string ZielStplid = "";
+    }
+}
