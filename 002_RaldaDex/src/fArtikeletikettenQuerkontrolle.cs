@@ -9,6 +9,8 @@ using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
 using Pocket.RALNONO.Radix.LagerNS;
 using Pocket.RALNONO.Radix.StammdatenNS;
 using Pocket.RALNONO.Radix.VerkaufNS;
+using Stellplatzsumme = Pocket.RALNONO.Radix.LagerNS.Stellplatzsumme;
+using StellplatzlisteFilter = Pocket.RALNONO.Radix.LagerNS.StellplatzlisteFilter;
 
 namespace RaldaDex
 {

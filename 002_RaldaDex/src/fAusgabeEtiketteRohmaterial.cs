@@ -6,6 +6,7 @@ using Pocket.RALNONO.Radix;
 using Pocket.RALNONO.Radix.DokumentNS;
 using Pocket.RALNONO.Radix.StammdatenNS;
 using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
+using ServiceResult = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult;
 
 namespace RaldaDex
 {

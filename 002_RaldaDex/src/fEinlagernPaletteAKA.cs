@@ -371,7 +371,7 @@ namespace RaldaDex
 					oPalette = null;
 					return;
 				}
-				else if (oPalette.Status == Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzstatus.gesperrt)
+				else if (oPalette.Status == Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzstatus.Gesperrt)
 				{
 					// Unlocking changes the stock record as soon as the pallet is scanned, before
 					// anything is booked.
@@ -379,7 +379,7 @@ namespace RaldaDex
 					Cursor.Current = Cursors.WaitCursor;
 					oSR = LagerProxy.Try(delegate (Pocket.RALNONO.Radix.LagerNS.LagerService q)
 					{
-                        return q.SetStellplatzStatus(oPalette.Stplid, Pocket.RALNONO.Radix.LagerNS.Stellplatzstatus.normal, true, GetUCLager());
+                        return q.SetStellplatzStatus(oPalette.Stplid, Pocket.RALNONO.Radix.LagerNS.Stellplatzstatus.Verfuegbar, true, GetUCLager());
 					});
 					Cursor.Current = crsr;
 					if ( ! oSR.ResultOK )

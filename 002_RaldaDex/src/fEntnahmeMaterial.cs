@@ -407,7 +407,7 @@ namespace RaldaDex
             if (this is fAusbuchenWare)
             {
                 Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Lagerbewegung oLagerbewegungCreated;
-                Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult oServiceResult = TalrinixProxy.Try((TalrinixService q) => q.CreateLagerbuchungAusbuchenWare(oArtikel.Artid, "", sSNID, eMenge, true, oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid, oKostenebene.Koeid, oKostenart.Koaid, Pocket.RALNONO.Radix.Talrinix.TalrinixNS.KontrolleVerfuegbarkeit.NeinKeinePruefung, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), out oLagerbewegungCreated));
+                Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult oServiceResult = TalrinixProxy.Try((TalrinixService q) => q.CreateLagerbuchungAusbuchenWare(oArtikel.Artid, "", sSNID, eMenge, true, oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid, oKostenebene.Koeid, oKostenart.Koaid, Pocket.RALNONO.Radix.Talrinix.TalrinixNS.KontrolleVerfuegbarkeit.Nein, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), out oLagerbewegungCreated));
                 Cursor.Current = Cursors.Default;
                 if (oServiceResult.ResultOK)
                 {
@@ -425,7 +425,7 @@ namespace RaldaDex
             else
             {
                 Pocket.RALNONO.Radix.LagerNS.Lagerbewegung oLagerbewegungCreated;
-                Pocket.RALNONO.Radix.LagerNS.ServiceResult oServiceResult = LagerProxy.Try((Pocket.RALNONO.Radix.LagerNS.LagerService q) => q.CreateLagerbuchungManuelleEntnahme(oArtikel.Artid, "", sSNID, eMenge, true, oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid, oKostenebene.Koeid, oKostenart.Koaid, Pocket.RALNONO.Radix.LagerNS.KontrolleVerfuegbarkeit.NeinKeinePruefung, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>(QuareMex.Settings.oUserContext), out oLagerbewegungCreated));
+                Pocket.RALNONO.Radix.LagerNS.ServiceResult oServiceResult = LagerProxy.Try((Pocket.RALNONO.Radix.LagerNS.LagerService q) => q.CreateLagerbuchungManuelleEntnahme(oArtikel.Artid, "", sSNID, eMenge, true, oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid, oKostenebene.Koeid, oKostenart.Koaid, Pocket.RALNONO.Radix.LagerNS.KontrolleVerfuegbarkeit.Nein, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>(QuareMex.Settings.oUserContext), out oLagerbewegungCreated));
                 Cursor.Current = Cursors.Default;
                 if (oServiceResult.ResultOK)
                 {

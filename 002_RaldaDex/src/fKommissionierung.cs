@@ -56,9 +56,9 @@ namespace RaldaDex
             if (this.oLadeliste != null)
             {
                 Cursor.Current = Cursors.WaitCursor;
-                // Sets the list back to Erstellt before leaving, so it no longer counts as in
+                // Sets the list back to ZuKommissionieren before leaving, so it no longer counts as in
                 // progress. This runs only when a list is loaded, and the result is not checked.
-                Pocket.RALNONO.Radix.Talrinix.TalrinixNS.TalrinixProxy.Try(q => q.SetLadelistDokzustandKommissionierung(this.oLadeliste.VklfsID, Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Kommissionierzustand.Erstellt, true, oUserContextIC));
+                Pocket.RALNONO.Radix.Talrinix.TalrinixNS.TalrinixProxy.Try(q => q.SetLadelistDokzustandKommissionierung(this.oLadeliste.VklfsID, Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Kommissionierzustand.ZuKommissionieren, true, oUserContextIC));
                 Cursor.Current = Cursors.Default;
             }
 
@@ -109,12 +109,12 @@ namespace RaldaDex
                 {
                     this.edLadeliste.Text = string.Format("{0} - {1}", this.oLadeliste.Vklfsnummer.ToString(), this.oLadeliste.KunName);
 
-                    // Only a first load marks the list as InArbeit and shows the notes. Reloads
+                    // Only a first load marks the list as InKommissionierung and shows the notes. Reloads
                     // after a picking dialog pass false, so the notes do not pop up again.
                     if (bLoadingFirst == true)
                     {
                         Cursor.Current = Cursors.WaitCursor;
-                        Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult srIC2 = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.TalrinixProxy.Try(q => q.SetLadelistDokzustandKommissionierung(this.oLadeliste.VklfsID, Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Kommissionierzustand.InArbeit, true, oUserContextIC));
+                        Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult srIC2 = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.TalrinixProxy.Try(q => q.SetLadelistDokzustandKommissionierung(this.oLadeliste.VklfsID, Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Kommissionierzustand.InKommissionierung, true, oUserContextIC));
                         Cursor.Current = Cursors.Default;
 
                         if (srIC2.ResultOK == true)
@@ -150,7 +150,7 @@ namespace RaldaDex
                         else
                         {
                             this.laInfo.Text = Pocket.RALNONO.Radix.Common.GetErrorFromServiceResult(srIC2, "DE");
-                            // If the status cannot be set to InArbeit, the list is dropped, so the
+                            // If the status cannot be set to InKommissionierung, the list is dropped, so the
                             // picking and close buttons end up disabled.
                             this.oLadeliste = null;
                         }
@@ -324,7 +324,7 @@ namespace RaldaDex
                     return;
 
                 Cursor.Current = Cursors.WaitCursor;
-                Pocket.RALNONO.Radix.VerkaufNS.VkLadelistePosition[] liLadelistebewWithStuecklistenfaktorError;
+                Pocket.RALNONO.Radix.Talrinix.TalrinixNS.VkLadelistePosition[] liLadelistebewWithStuecklistenfaktorError;
                 // Delivers the list on the server before any reorganisation. A reorganisation
                 // error therefore leaves the list already delivered.
                 Pocket.RALNONO.Radix.VerkaufNS.ServiceResult sr = Pocket.RALNONO.Radix.VerkaufProxy.Try(q => q.AusliefernLadeliste(this.oLadeliste.VklfsID, true, true, 1, true,

@@ -9,6 +9,7 @@ namespace RaldaDex
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
+    using Stellplatzstatus = Pocket.RALNONO.Radix.LagerNS.Stellplatzstatus;
 
     public class fKommissionierungBewegungKL : Form
     {
@@ -246,7 +247,7 @@ namespace RaldaDex
                                     // The pallet label job goes to the printer from the settings.
                                     // A failure is only shown to the worker; the booking itself is
                                     // already saved.
-                                    Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult serviceResult = TalrinixProxy.Try<TalrinixService>(q => q.CreateJobexecparameterForPrintingEtikettePalette(this.oKollonr.Kollonrid, QuareMex.Settings.Drucker, true));
+                                    Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult serviceResult = TalrinixProxy.Try(q => q.CreateJobexecparameterForPrintingEtikettePalette(this.oKollonr.Kollonrid, QuareMex.Settings.Drucker, true));
                                     if (!serviceResult.ResultOK)
                                     {
                                         MessageBox.Show(serviceResult.GetErrorFromServiceResult("DE"), "Drucken Palettenetiketten", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -616,7 +617,7 @@ namespace RaldaDex
                     sSNID = this.oSeriennummer.Snid;
                 }
                 Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzsumme oMenge = null;
-                Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult res = TalrinixProxy.Try<TalrinixService>(q => q.GetStellplatzsumme(this.oStellplatz.Stplid, this.oArtikel.Artid, sSNID, out oMenge));
+                Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult res = TalrinixProxy.Try(q => q.GetStellplatzsumme(this.oStellplatz.Stplid, this.oArtikel.Artid, sSNID, out oMenge));
                 if (res.ResultOK)
                 {
                     // Quantity proposal: when the location holds less than the ordered quantity,

@@ -7,6 +7,9 @@ using Pocket.RALNONO.Radix.StammdatenNS;
 using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
 using System.Linq;
 using Pocket.RALNONO.Radix.LagerNS;
+using Stellplatz = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatz;
+using Stellplatzsumme = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzsumme;
+using Stellplatzstatus = Pocket.RALNONO.Radix.LagerNS.Stellplatzstatus;
 
 namespace RaldaDex
 {
@@ -799,7 +802,7 @@ namespace RaldaDex
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     // Blocks the article on the line's place, not on the place that was scanned.
-                    sr = LagerProxy.Try(q => q.SetStellplatzSummenStatus(oVkLadelistePosition.Stplid, oVkLadelistePosition.ArtID, Stellplatzstatus.L_Sperren, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>(QuareMex.Settings.oUserContext)));
+                    sr = LagerProxy.Try(q => q.SetStellplatzSummenStatus(oVkLadelistePosition.Stplid, oVkLadelistePosition.ArtID, Stellplatzstatus.Gesperrt, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>(QuareMex.Settings.oUserContext)));
                     Cursor.Current = Cursors.Default;
                     if (sr.ResultOK)
                     {

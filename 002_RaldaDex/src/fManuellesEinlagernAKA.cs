@@ -162,7 +162,7 @@ namespace RaldaDex
                     if (oR.ResultOK)
                     {
                         // Zielstellplatz sperren
-                        L.ServiceResult oLResult = LagerProxy.Try(q => q.SetStellplatzStatus(this.oStellplatz_Ziel.Stplid, L.Stellplatzstatus.PlatzReserviert, true, this.GetUCLager()));
+                        L.ServiceResult oLResult = LagerProxy.Try(q => q.SetStellplatzStatus(this.oStellplatz_Ziel.Stplid, L.Stellplatzstatus.Gesperrt, true, this.GetUCLager()));
                         if (oLResult.ResultOK)
                         {
                             MessageBox.Show("Umbuchung erstellt und Ziel-Stellplatz gesperrt", "Umbuchung", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);

@@ -329,10 +329,10 @@ public class fRueckmeldungAutomotive : Form
 
     Int32 iEilauftrag = 0;
 
-    // Bins of type Vorlager or Pickzone need a delivery bin and, unless that bin is an AKA bin, a
+    // Pick-up bins (Abholstellplatz, AbholUndAnlieferungsstellplatz) need a delivery bin and, unless that bin is an AKA bin, a
     // separate UDC bin before anything is posted; cancelling either dialog aborts without posting.
-    if (oStellplatz.Stplstaplerstellplatz == StaplerstellplatzArt.Vorlager ||
-        oStellplatz.Stplstaplerstellplatz == StaplerstellplatzArt.Pickzone)
+    if (oStellplatz.Stplstaplerstellplatz == StaplerstellplatzArt.Abholstellplatz ||
+        oStellplatz.Stplstaplerstellplatz == StaplerstellplatzArt.AbholUndAnlieferungsstellplatz)
     {
       String anlieferStplid;
       if (!ScanAnlieferStellplatz("Zielstellplatz", out anlieferStplid, out iEilauftrag)) return;
@@ -420,7 +420,7 @@ public class fRueckmeldungAutomotive : Form
     }
 
     // A transfer order is created only when a delivery bin was scanned, which happens only for
-    // Vorlager or Pickzone bins; oStellplatzUDC is then always set as well.
+    // pick-up bins; oStellplatzUDC is then always set as well.
     if (oStellplatzAnlieferung != null)
     {
       Cursor.Current = Cursors.WaitCursor;

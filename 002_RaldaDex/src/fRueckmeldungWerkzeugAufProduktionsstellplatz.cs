@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using QuareMex;
+using static RaldaDex.QuareMex;
 
 namespace RaldaDex
 {

@@ -463,7 +463,7 @@ namespace RaldaDex
             // are kept for a retry.
             aoResult = TalrinixProxy.Try(q =>
             {
-                return q.CreateLagerbuchungRueckbuchungAusschuss(this.oArbeitsschein.Dokid_Prod, this.oArtikel.Artid, sSNID, aeMenge, true, this.oStellplatz_Quelle.Depotid, this.oStellplatz_Quelle.Stplid, this.oKostenebene.Koeid, KontrolleVerfuegbarkeit.NotVerfuegbar, true, oUserContext, out oLagerbewegungCreated);
+                return q.CreateLagerbuchungRueckbuchungAusschuss(this.oArbeitsschein.Dokid_Prod, this.oArtikel.Artid, sSNID, aeMenge, true, this.oStellplatz_Quelle.Depotid, this.oStellplatz_Quelle.Stplid, this.oKostenebene.Koeid, KontrolleVerfuegbarkeit.Automatisch, true, oUserContext, out oLagerbewegungCreated);
             });
             if (aoResult.ResultOK)
             {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Pocket.RALNONO.Radix;
 using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
 using Pocket.RALNONO.Radix.StammdatenNS;
+using UserContext = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext;
 
 namespace RaldaDex
 {
@@ -545,10 +546,10 @@ namespace RaldaDex
 
       UserContext oUserContext = Common.ConvertUserContext<UserContext>(QuareMex.Settings.oUserContext);
       // The quantity goes to the service as decimal and is checked with
-      // KontrolleVerfuegbarkeit.Strikt1. The booking moves the article from the production
+      // KontrolleVerfuegbarkeit.Ja. The booking moves the article from the production
       // location to the scanned target location.
       var oResult1 = TalrinixProxy.Try(q => q.CreateLagerbuchungRueckbuchungWerkzeug(oArbeitsschein.Dokid_Prod, oArtikel.Artid, sSNid, Convert.ToDecimal(dMenge), true,
-        oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid, oStellplatz_Ziel.Depotid, oStellplatz_Ziel.Stplid, KontrolleVerfuegbarkeit.Strikt1, true, oUserContext, out Lagerbewegung oLagerbewegungCreated));
+        oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid, oStellplatz_Ziel.Depotid, oStellplatz_Ziel.Stplid, KontrolleVerfuegbarkeit.Ja, true, oUserContext, out Lagerbewegung oLagerbewegungCreated));
       if (oResult1.ResultOK)
       {
         string sMsg = "Rückbuchung erstellt";

@@ -61,7 +61,7 @@ namespace RaldaDex
                 ServiceResult scErrorResult;
                 ServiceResult scSSResult;
 
-                _ = QuareMex.ParseMenge(sender);
+                QuareMex.ParseMenge(sender);
 
                 if (oArbeitsschein == null)
                 {
@@ -145,7 +145,7 @@ namespace RaldaDex
 
             // The result replaces oStellplatz. If it is null, the posting button is disabled, and
             // sInfotext carries the reason.
-            oStellplatz = QuareMex.LesenStellplatz(sender, cBereichID: "", true, out sInfotext);
+            oStellplatz = QuareMex.LesenStellplatz(sender, inDepotID: "", true, out sInfotext);
             SetButtonState();
         }
 
@@ -382,7 +382,7 @@ namespace RaldaDex
                         "PDA-WZ_RUECKMELDUNG",
                         $"CreateArbeitsscheinLagerbuchungAusgang - ASID:{oArbeitsschein.Arbschid} LAGERID: {sLagerID}"));
                 //Neuen Session Zeile ablegen für die Etikette
-                ServiceResult scResultAS = TalrinixProxy.Try(q => q.GetArbeitsscheinFromScan(oArbeitsschein.Arbschnummer, bMitSessionArbeitsschein: true, Common.ConvertUserContext<UserContext>(QuareMex.Settings.oUserContext), out oArbeitsschein));
+                ServiceResult scResultAS = TalrinixProxy.Try(q => q.GetArbeitsscheinFromScan(oArbeitsschein.Arbschnummer, inArbschnummerSpecified: true, Common.ConvertUserContext<UserContext>(QuareMex.Settings.oUserContext), out oArbeitsschein));
                 //Rücklesen
                 if (!scResultAS.ResultOK)
                 {

@@ -173,7 +173,7 @@ namespace RaldaDex
 
             var oUserContext = Radix.Common.ConvertUserContext<Lager.UserContext>(QuareMex.Settings.oUserContext);
 
-            var oErgebnis = Radix.LagerProxy.Try(q => q.SetStellplatzStatus(oStellplatz.Stplid, Lager.Stellplatzstatus.FREI, true, oUserContext));
+            var oErgebnis = Radix.LagerProxy.Try(q => q.SetStellplatzStatus(oStellplatz.Stplid, Lager.Stellplatzstatus.Verfuegbar, true, oUserContext));
 
             if (oErgebnis.ResultOK)
             {

@@ -8,6 +8,9 @@ using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
 using Pocket.RALNONO.Radix.LagerNS;
 using Depot = Pocket.RALNONO.Radix.LagerNS.Depot;
 using Stellplatz = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatz;
+using Stellplatzsumme = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzsumme;
+using Lagerbewegung = Pocket.RALNONO.Radix.LagerNS.Lagerbewegung;
+using KontrolleVerfuegbarkeit = Pocket.RALNONO.Radix.LagerNS.KontrolleVerfuegbarkeit;
 
 namespace RaldaDex
 {
@@ -920,8 +923,8 @@ namespace RaldaDex
                 // Pallet places need a delivery bin for the follow-up relocation order. Cancelling
                 // that dialog leaves the method before anything is booked, and no message is
                 // shown.
-                if (oStellplatzZiel.Stplstaplerstellplatz == StaplerstellplatzArt.PALETTENPLATZ ||
-                    oStellplatzZiel.Stplstaplerstellplatz == StaplerstellplatzArt.AUSLAGERUNG_PALETTENPLATZ)
+                if (oStellplatzZiel.Stplstaplerstellplatz == StaplerstellplatzArt.Abholstellplatz ||
+                    oStellplatzZiel.Stplstaplerstellplatz == StaplerstellplatzArt.AbholUndAnlieferungsstellplatz)
                 {
                     using(fEingabeAnlieferungsstellplatz f = new fEingabeAnlieferungsstellplatz())
                     {
@@ -970,7 +973,7 @@ namespace RaldaDex
                                                                                              true,
                                                                                              oDepotQuell.Depotid, sStplIDQuell,
                                                                                              oDepotZiel.Depotid, sStplIDZiel,                                                 
-                                                                                             KontrolleVerfuegbarkeit.PRUEFUNG_ABBRUCH_FEHLERMELDUNG,
+                                                                                             KontrolleVerfuegbarkeit.Ja,
                                                                                              true, oUserContext,
                                                                                              out oLagerbewegungCreated));
             Cursor.Current = Cursors.Default;

@@ -4,6 +4,8 @@ using System.Linq;
 using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
 using Pocket.RALNONO.Radix;
 using Pocket.RALNONO.Radix.StammdatenNS;
+using ServiceResult = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult;
+using UserContext = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext;
 
 namespace RaldaDex
 {
@@ -315,7 +317,7 @@ namespace RaldaDex
                 Depotid = "",
                 NurProduktionsstellplaetze = 1,
                 NurProduktionsstellplaetzeSpecified = true,
-                Stellplatzstatus = Stellplatzstatus.P,
+                Stellplatzstatus = Stellplatzstatus.Verfuegbar,
                 StellplatzstatusSpecified = true,
                 StellplatzkodesZuIgnorieren = "MAHLGUT"
             }, out liStellplatzProd));
@@ -809,7 +811,7 @@ namespace RaldaDex
             // The source is the scanned location, the target is the selected production location.
             // An empty SN id is passed for items without serial numbers, and the quantity is
             // converted from the three-decimal double to decimal.
-            ServiceResult oResult = TalrinixProxy.Try(q => q.CreateLagerbuchungGranulatProduktion(oArtikel.Artid, sSNID, Convert.ToDecimal(eMenge), true, oStellplatz.Depotid, oStellplatz.Stplid, oStellplatzProd.Depotid, oStellplatzProd.Stplid, KontrolleVerfuegbarkeit.NIX, true, Common.ConvertUserContext<UserContext>(QuareMex.Settings.oUserContext), out oLagerbewegungCreated));
+            ServiceResult oResult = TalrinixProxy.Try(q => q.CreateLagerbuchungGranulatProduktion(oArtikel.Artid, sSNID, Convert.ToDecimal(eMenge), true, oStellplatz.Depotid, oStellplatz.Stplid, oStellplatzProd.Depotid, oStellplatzProd.Stplid, KontrolleVerfuegbarkeit.Nein, true, Common.ConvertUserContext<UserContext>(QuareMex.Settings.oUserContext), out oLagerbewegungCreated));
             if (oResult.ResultOK)
             {
                 MessageBox.Show("Umbuchung gespeichert", "Granulat Lager zu Produktion", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);

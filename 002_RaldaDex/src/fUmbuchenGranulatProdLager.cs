@@ -5,6 +5,8 @@ using System;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
+using ServiceResult = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult;
+using UserContext = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext;
 
 namespace RaldaDex {
 	/// <summary>
@@ -68,7 +70,7 @@ namespace RaldaDex {
 				Depotid = "",
 				NurProduktionsstellplaetze = 1,
 				NurProduktionsstellplaetzeSpecified = true,
-				Stellplatzstatus = Stellplatzstatus.Aktiv,
+				Stellplatzstatus = Stellplatzstatus.Verfuegbar,
 				StellplatzstatusSpecified = true,
 				StellplatzkodesZuIgnorieren = "MAHLGUT",
 			};
@@ -433,7 +435,7 @@ namespace RaldaDex {
 				oStellplatzProd.Stplid,
 				oStellplatz.Depotid,
 				oStellplatz.Stplid,
-				KontrolleVerfuegbarkeit.KontrolleVerfuegbarkeit_KontrolleStellplatzAusgabeOEAutomatikWarentraegerAutomatikAusgangsstellplatzkontrolleUnveraenderbar,
+				KontrolleVerfuegbarkeit.Automatisch,
 				true,
 				oUserContext,
 				out oLagerbewegungCreated));

@@ -8,7 +8,7 @@ using Pocket.RALNONO.Radix.StammdatenNS;
 using Pocket.RALNONO.Radix.Talrinix;
 using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
 using Pocket.RALNONO.Radix.LagerNS;
-using QuareMex;
+using static RaldaDex.QuareMex;
 using System.ComponentModel;
 using System.Linq;
 

@@ -438,13 +438,13 @@ namespace RaldaDex
                 // Initialisieren Boxen
                 foreach (QuareMex.Umlagerungsbox oBoxen in ioUmlagerungsboxen.Where(q => q.Umbuchungerstellt == ""))
                 {
-                    LagerNS.UserContext oUserContext = Common.ConvertUserContext<LagerNS.UserContext>(QuareMex.Settings.oUserContext);
+                    Pocket.RALNONO.Radix.LagerNS.UserContext oUserContext = Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>(QuareMex.Settings.oUserContext);
                     var resServiceResult = LagerProxy.Try(q => q.SetLagerbewegungStellplatz(oBoxen.Lagerid, oBoxen.Lagerbewposition, true,
                                                                                oStellplatzWagen.Stplid, oBoxen.Stplid_Prod, oUserContext));
 
                     if (!resServiceResult.ResultOK)
                     {
-                        sInfotext = Common.GetErrorFromServiceResult(resServiceResult, sprid:"DE");
+                        sInfotext = Common.GetErrorFromServiceResult(resServiceResult, cLanguage:"DE");
                     }
                     else
                     {
@@ -463,7 +463,7 @@ namespace RaldaDex
             // Reset before the lookup, so a failed lookup leaves no cart and keeps posting
             // disabled.
             oStellplatzWagen = null;
-            TalrinixNS.UserContext oUserContext = Pocket.RALNONO.Radix.Common.ConvertUserContext<TalrinixNS.UserContext>(QuareMex.Settings.oUserContext);
+            Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext oUserContext = Pocket.RALNONO.Radix.Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext);
             // Reads the cart location saved in the settings. Its code is stored by
             // edZielstellplatz_KeyPress.
             var resServiceResult = TalrinixProxy.Try(q => q.GetStellplatz(QuareMex.Settings.PDAStellplatzKode, "", true, true,
@@ -768,16 +768,16 @@ namespace RaldaDex
                 sLagerID = oBox.Lagerid;
             }
 
-            TalrinixNS.UserContext oUserContext = Pocket.RALNONO.Radix.Common.ConvertUserContext<TalrinixNS.UserContext>(QuareMex.Settings.oUserContext);
+            Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext oUserContext = Pocket.RALNONO.Radix.Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext);
 
             Lagerbewegung oLagerbewegungCreated = null;
 
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-            // FEHLERWENNNICHTVERFUEGBAR makes the service fail when the source location lacks the
+            // KontrolleVerfuegbarkeit.Ja makes the service fail when the source location lacks the
             // quantity.
             var resServiceResult = TalrinixProxy.Try(q => q.CreateLagerbuchungUmbuchungbox(sLagerID, oArtikel.Artid, sSNID, eMenge,
                                                                              true, oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid,
-                                                                             oStellplatzWagen.Depotid, oStellplatzWagen.Stplid, KontrolleVerfuegbarkeit.FEHLERWENNNICHTVERFUEGBAR, true,
+                                                                             oStellplatzWagen.Depotid, oStellplatzWagen.Stplid, KontrolleVerfuegbarkeit.Ja, true,
                                                                              oUserContext, out oLagerbewegungCreated));
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 
@@ -798,7 +798,7 @@ namespace RaldaDex
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
                     if (!resServiceResultDruckjob.ResultOK)
                     {
-                        MessageBox.Show(Common.GetErrorFromServiceResult(resServiceResultDruckjob, sprid: "DE"), "Drucken Etiketten", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                        MessageBox.Show(Common.GetErrorFromServiceResult(resServiceResultDruckjob, cLanguage: "DE"), "Drucken Etiketten", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     }
                 }
 
@@ -808,7 +808,7 @@ namespace RaldaDex
                 return;
             }
 
-            laInfo.Text = Common.GetErrorFromServiceResult(resServiceResult, sprid: "DE");
+            laInfo.Text = Common.GetErrorFromServiceResult(resServiceResult, cLanguage: "DE");
 
             #endregion
         }

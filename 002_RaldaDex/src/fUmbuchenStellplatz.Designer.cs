@@ -9,6 +9,7 @@ using Pocket.RALNONO.Radix.Talrinix;
 using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
 
 using Pocket.RALNONO.Radix.StammdatenNS;
+using ServiceResult = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult;
 
 namespace RaldaDex
 {
@@ -572,7 +573,7 @@ namespace RaldaDex
             Stellplatz oStellplatzAnlieferung = null;
             if (oStellplatz_Ziel != null)
             {
-                if (oStellplatz_Ziel.Stplstaplerstellplatz == StaplerstellplatzArt.Abholungsstellplatz || oStellplatz_Ziel.Stplstaplerstellplatz == StaplerstellplatzArt.KeinStaplerstellplatz)
+                if (oStellplatz_Ziel.Stplstaplerstellplatz == StaplerstellplatzArt.Abholstellplatz || oStellplatz_Ziel.Stplstaplerstellplatz == StaplerstellplatzArt.AbholUndAnlieferungsstellplatz)
                 {
                     using (fEingabeAnlieferungsstellplatz fmEingabeAnlieferungsstellplatz = new fEingabeAnlieferungsstellplatz())
                     {
@@ -609,7 +610,7 @@ namespace RaldaDex
             {
                 Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext oUserContext = Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext);
                 Lagerbewegung oLagerbewegungCreated = null;
-                ServiceResult eResult = TalrinixProxy.Try(q => q.CreateLagerbuchungUmbuchungsliste(ioLagerID, oArtikel.Artid, sSNID, eMenge, true, oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid, oStellplatz_Ziel.Depotid, oStellplatz_Ziel.Stplid, KontrolleVerfuegbarkeit.JaAberNurWarnen, true, oUserContext, out oLagerbewegungCreated));
+                ServiceResult eResult = TalrinixProxy.Try(q => q.CreateLagerbuchungUmbuchungsliste(ioLagerID, oArtikel.Artid, sSNID, eMenge, true, oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid, oStellplatz_Ziel.Depotid, oStellplatz_Ziel.Stplid, KontrolleVerfuegbarkeit.Automatisch, true, oUserContext, out oLagerbewegungCreated));
                 if (eResult != null && eResult.ResultOK && oLagerbewegungCreated != null)
                 {
                     ioLagerID = oLagerbewegungCreated.Lagerid;

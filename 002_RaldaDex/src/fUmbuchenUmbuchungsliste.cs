@@ -9,6 +9,7 @@ using Pocket.RALNONO.Radix;
 using Pocket.RALNONO.Radix.StammdatenNS;
 using Pocket.RALNONO.Radix.LagerNS;
 using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
+using Lagerbewegung = Pocket.RALNONO.Radix.LagerNS.Lagerbewegung;
 
 namespace RaldaDex
 {

@@ -10,7 +10,11 @@ using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
 using Pocket.RALNONO.Radix.Talrinix.LagerNS;
 using Pocket.RALNONO.Radix.LagerNS;
 using Pocket.RALNONO.Radix.StammdatenNS;
-using QuareMex;
+using static RaldaDex.QuareMex;
+using Depot = Pocket.RALNONO.Radix.LagerNS.Depot;
+using Lagerbewegung = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Lagerbewegung;
+using KontrolleVerfuegbarkeit = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.KontrolleVerfuegbarkeit;
+using Stellplatzstatus = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzstatus;
 
 
 namespace RaldaDex
@@ -104,7 +108,7 @@ namespace RaldaDex
 		{
 			if (e.KeyChar == (char)13)
             {
-				QuareMex.QuareMex.ParseMenge(sender);
+				QuareMex.ParseMenge(sender);
 
 				btBuchung.Focus();
 				laInfo.Text = "Lagerbewegung umbuchen";
@@ -117,7 +121,7 @@ namespace RaldaDex
 			}
 			else
             {
-				QuareMex.QuareMex.HandleNumKeyPress(sender, e);
+				QuareMex.HandleNumKeyPress(sender, e);
 			}
 		}
 
@@ -178,7 +182,7 @@ namespace RaldaDex
 
 			// This can change the article's net weight as a side effect, and it has to succeed
 			// before anything is booked.
-			if (!QuareMex.QuareMex.CheckAndSetArtikelnettogewicht(oArtikel, out sInfotext))
+			if (!QuareMex.CheckAndSetArtikelnettogewicht(oArtikel, out sInfotext))
             {
 				laInfo.Text = sInfotext;
 				return;
@@ -203,8 +207,8 @@ namespace RaldaDex
 				sStellplatzID = oStellplatzScanned.Stplid;
 
                 // Prüfung Anlieferunsstellplatz wenn NV- oder BLA-Platz
-                if (oStellplatzScanned.Stplstaplerstellplatz == StaplerstellplatzArt.NVStellplatz ||
-                    oStellplatzScanned.Stplstaplerstellplatz == StaplerstellplatzArt.BLAStellplatz)
+                if (oStellplatzScanned.Stplstaplerstellplatz == StaplerstellplatzArt.Abholstellplatz ||
+                    oStellplatzScanned.Stplstaplerstellplatz == StaplerstellplatzArt.AbholUndAnlieferungsstellplatz)
                 {
                         
                     using (var fmEingabeAnlieferungsstellplatz = new fEingabeAnlieferungsstellplatz())
@@ -245,7 +249,7 @@ namespace RaldaDex
             Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult sr;
 
 
-			sr = TalrinixProxy.Try(q => q.CreateLagerbuchungWareneingang(sLagerId, oArtikel.Artid, sSnid, eMenge, true, oWereingangDepot.Depotid, "", sDepotID, sStellplatzID, KontrolleVerfuegbarkeit.mBestandspruefung, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(Settings.oUserContext), out oCreatedLagerBewegung));
+			sr = TalrinixProxy.Try(q => q.CreateLagerbuchungWareneingang(sLagerId, oArtikel.Artid, sSnid, eMenge, true, oWereingangDepot.Depotid, "", sDepotID, sStellplatzID, KontrolleVerfuegbarkeit.Ja, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(Settings.oUserContext), out oCreatedLagerBewegung));
             if (sr.ResultOK)
             {
                 // Wenn der Stellplatz ein Anlieferungsstellplatz ist muss ein Umlagerungsauftrag erstellt
@@ -546,7 +550,7 @@ namespace RaldaDex
 				
                 if (srGetStellplatz.ResultOK)
                 {
-                    if (oStellplatzScanned.Status == Stellplatzstatus.landSperre || oStellplatzScanned.Status == Stellplatzstatus.stInaktiv)
+                    if (oStellplatzScanned.Status == Stellplatzstatus.Gesperrt || oStellplatzScanned.Status == Stellplatzstatus.Inaktiv)
                     {
                         laInfo.Text = "Stellplatz gesperrt oder inaktiv";
                         edScanstellplatz.Text = string.Empty;

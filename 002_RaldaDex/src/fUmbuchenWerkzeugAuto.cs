@@ -930,7 +930,7 @@ namespace RaldaDex
 				if (MessageBox.Show("Sperren Artikel erforderlich?", "Stellplatz sperren", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
 					Pocket.RALNONO.Radix.LagerNS.ServiceResult oResultSetStellplatzSperre;
-					oResultSetStellplatzSperre = LagerProxy.Try(q=>q.SetStellplatzSummenStatus(oStellplatz.Stplid, oArtikel.Artid, Pocket.RALNONO.Radix.LagerNS.Stellplatzstatus.gesperrt, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext)));
+					oResultSetStellplatzSperre = LagerProxy.Try(q=>q.SetStellplatzSummenStatus(oStellplatz.Stplid, oArtikel.Artid, Pocket.RALNONO.Radix.LagerNS.Stellplatzstatus.Gesperrt, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext)));
 					// The correction item is created only after the bin block succeeded; its own
 					// result is not checked.
 					if (oResultSetStellplatzSperre.ResultOK)

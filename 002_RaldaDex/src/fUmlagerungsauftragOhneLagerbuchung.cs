@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Pocket.RALNONO.Radix;
 using Pocket.RALNONO.Radix.Talrinix;
 using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
-using QuareMex;
+using static RaldaDex.QuareMex;
 
 namespace RaldaDex
 {

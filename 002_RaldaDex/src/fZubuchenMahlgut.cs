@@ -37,7 +37,7 @@ namespace RaldaDex
                     NurProduktionsstellplaetze = 1,
                     NurProduktionsstellplaetzeSpecified = true,
                     StellplatzkodesZuIgnorieren = "MAHLGUT",
-                    Stellplatzstatus = Stellplatzstatus.Belegt,
+                    Stellplatzstatus = Stellplatzstatus.Verfuegbar,
                     StellplatzstatusSpecified = true
                 }, out liStellplatzProd));
             if (oRes.ResultOK == true)
@@ -224,7 +224,7 @@ namespace RaldaDex
                     }
                 }
             }
-            Pocket.RALNONO.Radix.LagerNS.Seriennummer oSeriennummer = null;
+            Pocket.RALNONO.Radix.StammdatenNS.Seriennummer oSeriennummer = null;
             // The serial number of the last receipt of this article at the production location is
             // fetched first; its Snid is passed to the booking, so a failed lookup stops here
             // before anything is posted.
@@ -241,7 +241,7 @@ namespace RaldaDex
                 dMenge, true,
                 oStellplatzProd.Depotid, oStellplatzProd.Stplid, //Von
                 oStellplatz.Depotid, oStellplatz.Stplid,//Nach
-                KontrolleVerfuegbarkeit.KundePrueftSelber, true, Common.ConvertUserContext<UserContext>(QuareMex.Settings.oUserContext), out oLagerbewegungCreated));
+                KontrolleVerfuegbarkeit.Nein, true, Common.ConvertUserContext<UserContext>(QuareMex.Settings.oUserContext), out oLagerbewegungCreated));
 
             if (oRes.ResultOK == true)
             {
