@@ -168,6 +168,11 @@ namespace TalrinixServer
                 }
             }
 
+            foreach (object o in ausgaben)
+            {
+                Spezifizieren(o);
+            }
+
             StringBuilder sb = new StringBuilder();
             using (XmlWriter writer = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
             {
@@ -207,6 +212,38 @@ namespace TalrinixServer
             xs = XmlSerializer.FromMappings(new XmlMapping[] { anfrage, antwort });
             serializer[client] = xs;
             return xs;
+        }
+
+        /// <summary>
+        /// Sets every "...Specified" flag in the answer, so that each value the stand-in answers is
+        /// sent.
+        /// </summary>
+        private static void Spezifizieren(object o)
+        {
+            if (o == null || o is string || o.GetType().IsValueType)
+            {
+                return;
+            }
+            Array array = o as Array;
+            if (array != null)
+            {
+                foreach (object element in array)
+                {
+                    Spezifizieren(element);
+                }
+                return;
+            }
+            foreach (PropertyInfo p in o.GetType().GetProperties())
+            {
+                if (p.Name.EndsWith("Specified") && p.PropertyType == typeof(bool) && p.CanWrite)
+                {
+                    p.SetValue(o, true, null);
+                }
+                else if (p.CanRead && p.GetIndexParameters().Length == 0 && !p.PropertyType.IsValueType && p.PropertyType != typeof(string))
+                {
+                    Spezifizieren(p.GetValue(o, null));
+                }
+            }
         }
 
         private static string Fault(string text)

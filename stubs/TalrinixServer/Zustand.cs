@@ -20,11 +20,25 @@ namespace TalrinixServer
         [XmlElement("Stellplatz")] public List<StellplatzSatz> Stellplaetze = new List<StellplatzSatz>();
         [XmlElement("Bestand")] public List<BestandSatz> Bestand = new List<BestandSatz>();
         [XmlElement("Lager")] public List<LagerSatz> Lager = new List<LagerSatz>();
+        [XmlElement("ArtikelStellplatz")] public List<ArtikelStellplatzSatz> ArtikelStellplaetze = new List<ArtikelStellplatzSatz>();
+        [XmlElement("Kostenebene")] public List<KostenSatz> Kostenebenen = new List<KostenSatz>();
+        [XmlElement("Kostenart")] public List<KostenSatz> Kostenarten = new List<KostenSatz>();
+        [XmlElement("Umlagerungsauftrag")] public List<UmlagerungsauftragSatz> Umlagerungsauftraege = new List<UmlagerungsauftragSatz>();
+        [XmlElement("Arbeitsschein")] public List<ArbeitsscheinSatz> Arbeitsscheine = new List<ArbeitsscheinSatz>();
+        [XmlElement("Ladeliste")] public List<LadelisteSatz> Ladelisten = new List<LadelisteSatz>();
+        [XmlElement("Kollonummer")] public List<KollonummerSatz> Kollonummern = new List<KollonummerSatz>();
+        [XmlElement("Packstuecknummer")] public List<PackstuecknummerSatz> Packstuecknummern = new List<PackstuecknummerSatz>();
+        [XmlElement("Gebindetyp")] public List<GebindetypSatz> Gebindetypen = new List<GebindetypSatz>();
+        [XmlElement("Hinweis")] public List<HinweisSatz> Hinweise = new List<HinweisSatz>();
+        [XmlElement("Lieferant")] public List<LieferantSatz> Lieferanten = new List<LieferantSatz>();
+        [XmlElement("Bestellung")] public List<BestellungSatz> Bestellungen = new List<BestellungSatz>();
+        [XmlElement("EKLieferschein")] public List<EKLieferscheinSatz> EKLieferscheine = new List<EKLieferscheinSatz>();
 
         /// <summary>Protocol entries, print jobs and correction items: written, never read back by the program.</summary>
         [XmlIgnore] public List<string> Protokoll = new List<string>();
         [XmlIgnore] public List<string> Druckjobs = new List<string>();
         [XmlIgnore] public List<string> Korrekturen = new List<string>();
+        [XmlIgnore] public List<string> Mitarbeiterzeiten = new List<string>();
 
         private int naechsteId = 1000;
 
@@ -212,6 +226,198 @@ namespace TalrinixServer
         [XmlAttribute] public string Palettenart = "";
         [XmlAttribute] public Pocket.RALNONO.Radix.Talrinix.TalrinixNS.StaplerstellplatzArt Art = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.StaplerstellplatzArt.Nein;
         [XmlAttribute] public bool Produktion;
+        /// <summary>A location of the automatic small-parts store (AKA).</summary>
+        [XmlAttribute] public bool Aka;
+        /// <summary>The AKA's start location for the conveyor (VKF).</summary>
+        [XmlAttribute] public bool VkfStart;
+        /// <summary>Drop-off locations (Stplid) the forklift serves from here, separated by blanks.</summary>
+        [XmlAttribute] public string Anlieferung = "";
+        /// <summary>Boxes with open cartons stand here.</summary>
+        [XmlAttribute] public bool OffeneKartone;
+    }
+
+    /// <summary>Minimum stock (box quantity) of an article on a location.</summary>
+    public class ArtikelStellplatzSatz
+    {
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public string Stplid;
+        [XmlAttribute] public double Mindestbestand;
+    }
+
+    /// <summary>A cost level or cost type.</summary>
+    public class KostenSatz
+    {
+        [XmlAttribute] public string Id;
+        [XmlAttribute] public string Kode;
+    }
+
+    public class UmlagerungsauftragSatz
+    {
+        [XmlAttribute] public string Umlagaufid;
+        [XmlAttribute] public int Nummer;
+        [XmlAttribute] public string QuellStplid;
+        [XmlAttribute] public string ZielStplid;
+        [XmlAttribute] public string UDCStplid = "";
+        [XmlAttribute] public int Prioritaet;
+        [XmlAttribute] public int Erledigt;
+        [XmlAttribute] public int Durchfuehren;
+    }
+
+    /// <summary>A work order with its serial numbers and its bill of material.</summary>
+    public class ArbeitsscheinSatz
+    {
+        [XmlAttribute] public string Arbschid;
+        [XmlAttribute] public int Nummer;
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public string Prodid;
+        [XmlAttribute] public string DokidProd;
+        [XmlAttribute] public string Stplidproduktion = "";
+        [XmlAttribute] public double Menge;
+        [XmlAttribute] public double Mengegebucht;
+        [XmlAttribute] public double Ausschuss;
+        [XmlAttribute] public bool Erledigt;
+        /// <summary>Serial numbers (Snid) for the finished goods, separated by blanks.</summary>
+        [XmlAttribute] public string Seriennummern = "";
+        [XmlElement("Position")] public List<StuecklistenpositionSatz> Stueckliste = new List<StuecklistenpositionSatz>();
+    }
+
+    public class StuecklistenpositionSatz
+    {
+        [XmlAttribute] public string Prodstuid;
+        [XmlAttribute] public string Artid;
+        /// <summary>Quantity per finished piece.</summary>
+        [XmlAttribute] public double Menge;
+        /// <summary>Serial number the bill of material asks for, "" for any.</summary>
+        [XmlAttribute] public string Snid = "";
+        /// <summary>Suggested source location.</summary>
+        [XmlAttribute] public string Stplid = "";
+        /// <summary>-1 while the component is not staged yet, else the staged quantity.</summary>
+        [XmlAttribute] public double Mengeumbuchung = -1;
+    }
+
+    public class LadelisteSatz
+    {
+        [XmlAttribute] public string VklfsID;
+        [XmlAttribute] public int Nummer;
+        [XmlAttribute] public string KunID;
+        [XmlAttribute] public string KunName;
+        [XmlAttribute] public string Tourkode;
+        [XmlAttribute] public bool InKommissionierung;
+        [XmlAttribute] public bool Ausgeliefert;
+        [XmlElement("Position")] public List<LadelistePositionSatz> Positionen = new List<LadelistePositionSatz>();
+    }
+
+    public class LadelistePositionSatz
+    {
+        [XmlAttribute] public string ID;
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public double Menge;
+        [XmlAttribute] public double MengeErfasst;
+        [XmlAttribute] public string Stplid = "";
+        [XmlAttribute] public string StplidMontage = "";
+        /// <summary>P = pallet, K = cartons, L = loose goods, M = assembly.</summary>
+        [XmlAttribute] public string Art;
+        [XmlAttribute] public string Palettentyp = "";
+        [XmlAttribute] public string Kartontyp = "";
+        [XmlAttribute] public double Verpackungseinheit = 1;
+        [XmlAttribute] public string Aufbewid = "";
+        [XmlAttribute] public bool AusTour;
+    }
+
+    /// <summary>A package number of a delivery document; Palette = closed as pallet.</summary>
+    public class KollonummerSatz
+    {
+        [XmlAttribute] public string Kollonrid;
+        [XmlAttribute] public string Kollonr;
+        [XmlAttribute] public string VklfsID = "";
+        [XmlAttribute] public string VklfsbewID = "";
+        [XmlAttribute] public string Snid = "";
+        [XmlAttribute] public double Menge;
+        [XmlAttribute] public bool Palette;
+        [XmlAttribute] public string Firmaid = "";
+        [XmlAttribute] public string Dokid = "";
+        [XmlAttribute] public int Dokumentart = 1;
+    }
+
+    public class PackstuecknummerSatz
+    {
+        [XmlAttribute] public string Packstnrid;
+        [XmlAttribute] public long Nummer;
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public string Stplid = "";
+        [XmlAttribute] public string Firmaid = "";
+        [XmlAttribute] public int Kontrolle;
+        [XmlAttribute] public DateTime Kontrolldatum;
+    }
+
+    /// <summary>A packaging type offered for an article (and customer, "" for every customer).</summary>
+    public class GebindetypSatz
+    {
+        [XmlAttribute] public string Gebtypid;
+        [XmlAttribute] public string Gebtypkode;
+        [XmlAttribute] public string Artid = "";
+        [XmlAttribute] public string Kunid = "";
+    }
+
+    /// <summary>A note for the loading list, by customer, loading list or article.</summary>
+    public class HinweisSatz
+    {
+        [XmlAttribute] public string Kunid = "";
+        [XmlAttribute] public string VklfsID = "";
+        [XmlAttribute] public string Artid = "";
+        [XmlAttribute] public string Text;
+    }
+
+    public class LieferantSatz
+    {
+        [XmlAttribute] public string Liefid;
+        [XmlAttribute] public long Nummer;
+        [XmlAttribute] public string Bezeichnung;
+    }
+
+    public class BestellungSatz
+    {
+        [XmlAttribute] public string ID;
+        [XmlAttribute] public int Nummer;
+        [XmlAttribute] public string Dokument;
+        [XmlAttribute(DataType = "date")] public DateTime Datum;
+        [XmlAttribute] public string Liefid;
+        [XmlAttribute] public string FirmaID = "";
+        [XmlAttribute] public bool Erledigt;
+        [XmlElement("Bewegung")] public List<BestellbewegungSatz> Bewegungen = new List<BestellbewegungSatz>();
+    }
+
+    public class BestellbewegungSatz
+    {
+        [XmlAttribute] public string ID;
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public double Menge;
+        [XmlAttribute] public double MengeErfasst;
+        [XmlAttribute(DataType = "date")] public DateTime Sortierdatum;
+        /// <summary>Suggested serial number (Snid), "" for none.</summary>
+        [XmlAttribute] public string Snid = "";
+    }
+
+    public class EKLieferscheinSatz
+    {
+        [XmlAttribute] public string EklfsID;
+        [XmlAttribute] public string DokID;
+        [XmlAttribute] public string Liefid;
+        [XmlAttribute] public string Nummer;
+        [XmlAttribute(DataType = "date")] public DateTime Datum;
+        [XmlAttribute] public string BestellungID = "";
+        [XmlElement("Position")] public List<EKPositionSatz> Positionen = new List<EKPositionSatz>();
+    }
+
+    /// <summary>A delivery-note line; one line per serial number, MengeErfasst = quantity already put away.</summary>
+    public class EKPositionSatz
+    {
+        [XmlAttribute] public string ID;
+        [XmlAttribute] public string Artid;
+        [XmlAttribute] public string BestellbewegungID = "";
+        [XmlAttribute] public string Seriennummer = "";
+        [XmlAttribute] public double Menge;
+        [XmlAttribute] public double MengeErfasst;
     }
 
     public class BestandSatz
