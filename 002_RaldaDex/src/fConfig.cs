@@ -73,13 +73,6 @@ namespace RaldaDex
             int drucker;
             int anzahlEtiketten;
             if (!LesenZahl(edTimeout, "Timeout", out timeout)) { return; }
-            if (timeout <= 0)
-            {
-                laInfo.Text = "Timeout muss größer 0 sein!";
-                edTimeout.Focus();
-                edTimeout.SelectAll();
-                return;
-            }
             if (!LesenZahl(edDrucker, "Drucker", out drucker)) { return; }
             if (!LesenZahl(edAnzahlEtikettenGranulat, "Anzahl Etiketten", out anzahlEtiketten)) { return; }
 
@@ -93,16 +86,7 @@ namespace RaldaDex
             s.WEDepotAusArtikeldepotdaten = cbWEDepotAusArtikeldepotdaten.Checked;
 
             Cursor.Current = Cursors.WaitCursor;
-            try
-            {
-                s.Save();
-            }
-            catch (Exception ex)
-            {
-                Cursor.Current = Cursors.Default;
-                laInfo.Text = "Speichern fehlgeschlagen: " + ex.Message;
-                return;
-            }
+            s.Save();
             Cursor.Current = Cursors.Default;
 
             DialogResult = DialogResult.OK;

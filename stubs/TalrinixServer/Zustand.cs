@@ -129,18 +129,36 @@ namespace TalrinixServer
         public string Umbuchen(ref string lagerid, string artid, string snid, double menge, string depotQ, string stplQ, string depotZ, string stplZ, bool pruefen, out BewegungSatz bewegung)
         {
             bewegung = null;
+            string fehler = Entnehmen(artid, snid, menge, depotQ, stplQ, pruefen);
+            if (fehler != null)
+            {
+                return fehler;
+            }
+            Buchen(depotZ, stplZ, artid, snid, menge);
+            bewegung = Bewegung(ref lagerid, artid, snid, menge, stplQ, stplZ);
+            return null;
+        }
+
+        /// <summary>Takes stock off a place (a depot without locations when stplid is empty); with pruefen a short stock is refused.</summary>
+        public string Entnehmen(string artid, string snid, double menge, string depotid, string stplid, bool pruefen)
+        {
             if (ArtikelVonId(artid) == null)
             {
                 return "Artikel nicht gefunden";
             }
-            if (pruefen && Bestand.Where(q => q.Artid == artid && (string.IsNullOrEmpty(snid) || q.Snid == snid) && q.Stplid == (stplQ ?? "") && (!string.IsNullOrEmpty(stplQ) || q.Depotid == depotQ)).Sum(q => q.Menge) < menge)
+            if (pruefen && Bestand.Where(q => q.Artid == artid && (string.IsNullOrEmpty(snid) || q.Snid == snid) && q.Stplid == (stplid ?? "") && (!string.IsNullOrEmpty(stplid) || q.Depotid == depotid)).Sum(q => q.Menge) < menge)
             {
                 return "Menge nicht verfügbar";
             }
-            Buchen(depotQ, stplQ, artid, snid, -menge);
-            Buchen(depotZ, stplZ, artid, snid, menge);
-            bewegung = Bewegung(ref lagerid, artid, snid, menge, stplQ, stplZ);
+            Buchen(depotid, stplid, artid, snid, -menge);
             return null;
+        }
+
+        /// <summary>The depots configured for a kind such as STANDARD (Einstellung Bereich "Depot", Wert = Depotids).</summary>
+        public IEnumerable<DepotSatz> KonfigDepots(string art)
+        {
+            string wert = Einstellung("Depot", art) ?? "";
+            return wert.Split(' ').Select(id => Depots.FirstOrDefault(d => d.Depotid == id)).Where(d => d != null);
         }
 
         /// <summary>Appends a movement to the stock document lagerid, making the document when lagerid is empty or unknown.</summary>
