@@ -45,6 +45,8 @@ namespace Pocket.RALNONO.Radix.Talrinix.TalrinixNS
         public Stellplatz Stellplatz { get; set; }
         [XmlElement(IsNullable = true)]
         public StammdatenNS.Seriennummer Seriennummer { get; set; }
+        [XmlElement(IsNullable = true)]
+        public StammdatenNS.Artikel Artikel { get; set; }
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
