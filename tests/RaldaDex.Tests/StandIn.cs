@@ -32,6 +32,21 @@ namespace RaldaDex.Tests
             CommonIC.Init(Adresse, 10000);
         }
 
+        /// <summary>
+        /// The program's settings as fMain loads them, pointed at the stand-in, with the user
+        /// MUSTER signed in.
+        /// </summary>
+        public QuareMexSettings Anmelden()
+        {
+            ACS.Config.Datei = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuareMex.ini");
+            File.Delete(ACS.Config.Datei);
+            ACS.Config.WriteConfig("Server", "WebService", Adresse);
+            QuareMex.Settings = Common.LoadSettings<QuareMexSettings>("QuareMex");
+            QuareMex.Settings.UserID = "MUSTER";
+            QuareMex.Settings.oUserContext = new Pocket.RALNONO.Radix.BenutzerNS.UserContext { UserCode = "MUSTER" };
+            return QuareMex.Settings;
+        }
+
         public void Dispose()
         {
             Server.Stop();
