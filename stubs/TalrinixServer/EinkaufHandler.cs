@@ -23,5 +23,13 @@ namespace TalrinixServer
         {
             return Antwort.Fehler<ServiceResult>(text);
         }
+
+        /// <summary>The supplier's delivery note with that number (and date, unless MinValue).</summary>
+        public ServiceResult GetEKLieferscheinByNummerAndDatum(string inLiefid, string inNummer, DateTime inDatum, bool inDatumSpecified, out EKLieferschein outEKLieferschein)
+        {
+            EKLieferscheinSatz l = Z.EKLieferscheine.FirstOrDefault(q => q.Liefid == inLiefid && q.Nummer == (inNummer ?? "").Trim() && (inDatum == DateTime.MinValue || q.Datum == inDatum.Date));
+            outEKLieferschein = l == null ? null : new EKLieferschein { EklfsID = l.EklfsID, DokID = l.DokID };
+            return l == null ? Fehler("Einkaufslieferschein " + inNummer + " nicht gefunden") : Ok();
+        }
     }
 }
