@@ -473,6 +473,7 @@ namespace RaldaDex
 					        break;
 					    }
 					}
+					SetButtonState();
 				}
 			}
 			return;
