@@ -466,7 +466,8 @@ namespace RaldaDex
                     if (btBuchung.Enabled)
                         Buchen();
                 }
-                SetButtonState();
+                else
+                    SetButtonState();
             }
         }
 
