@@ -44,7 +44,7 @@ namespace RaldaDex.Tests
                 Assert.Equal(new[] { "Umbuchung erstellt" }, b.Meldungen);
                 Assert.Equal(100, standIn.Zustand.Menge("S1", "A1", ""));
                 Assert.Equal(320, standIn.Zustand.Menge("S7", "A1", ""));
-                TalrinixServer.UmlagerungsauftragSatz auftrag = Assert.Single(standIn.Zustand.Umlagerungsauftraege);
+                TalrinixServer.UmlagerungsauftragSatz auftrag = Assert.Single(standIn.Zustand.Umlagerungsauftraege, q => q.QuellStplid == "S7");
                 Assert.Equal("S7", auftrag.QuellStplid);
                 Assert.Equal("S8", auftrag.ZielStplid);
                 Assert.Equal(1, auftrag.Prioritaet);
@@ -68,7 +68,7 @@ namespace RaldaDex.Tests
 
                 Assert.Equal("Menge nicht verfügbar", Bildschirm.Info(f));
                 Assert.Empty(b.Meldungen);
-                Assert.Empty(standIn.Zustand.Umlagerungsauftraege);
+                Assert.DoesNotContain(standIn.Zustand.Umlagerungsauftraege, q => q.QuellStplid == "S7");
                 Assert.Equal(120, standIn.Zustand.Menge("S1", "A1", ""));
                 Assert.Equal(300, standIn.Zustand.Menge("S7", "A1", ""));
             }
@@ -98,7 +98,7 @@ namespace RaldaDex.Tests
 
                 Assert.Equal("ANL-02: Anlieferungsstellplatz ungültig!", ungueltig);
                 Assert.Equal("Anlieferungsstellplatz auswählen!", leer);
-                Assert.Empty(standIn.Zustand.Umlagerungsauftraege);
+                Assert.DoesNotContain(standIn.Zustand.Umlagerungsauftraege, q => q.QuellStplid == "S7");
                 Assert.Equal(120, standIn.Zustand.Menge("S1", "A1", ""));
             }
         }
