@@ -386,8 +386,9 @@ public class fArtikelinfo : System.Windows.Forms.Form {
 				});
 		}
 		liAngezeigt=null;
-		// With a failed lookup or no service result this binds null and clears the grid.
-		Grid.DataSource=liStellplatzsummen;
+		// Clears the grid; found rows are bound below. Binding the raw array here would make the
+		// grid rebuild the styled columns from the array's type (Mono).
+		Grid.DataSource=null;
 		if(liStellplatzsummen!=null) {
 			// Only places with non-zero quantity, oldest receipt first. liAngezeigt keeps the same
 			// order as the grid rows, so Grid.CurrentRowIndex can index it directly.
@@ -395,14 +396,15 @@ public class fArtikelinfo : System.Windows.Forms.Form {
 				.Where(q=>q.Menge!=0)
 				.OrderBy(q=>q.Eingangsdatum)
 				.ToArray();
-			Grid.DataSource=liAngezeigt
+			var liZeilen=liAngezeigt
 				.Select(q=>new{Stellplatzkode=q.Stellplatz.Stplkode.Trim(), Seriennummer=q.Seriennummer==null?"":q.Seriennummer.Snseriennummer, q.Menge, q.Eingangsdatum})
 				.ToList();
 			// The grid applies a table style only when its MappingName equals the type name of the
-			// bound source, so it is reset to the name of this list type. Without it the grid
-			// shows default columns instead of the four styled ones, whose MappingNames match the
-			// anonymous property names.
-			Grid.TableStyles[0].MappingName=Grid.DataSource.GetType().Name;
+			// bound source, so it is set to the name of this list type before binding. Without it
+			// the grid shows default columns instead of the four styled ones, whose MappingNames
+			// match the anonymous property names.
+			Grid.TableStyles[0].MappingName=liZeilen.GetType().Name;
+			Grid.DataSource=liZeilen;
 			// After rebinding, the serial number of the current row is put into edSN, if that row
 			// has one.
 			if(liAngezeigt.Length>0&&Grid.CurrentRowIndex>=0&&Grid.CurrentRowIndex<liAngezeigt.Length) {

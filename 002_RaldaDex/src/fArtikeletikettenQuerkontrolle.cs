@@ -243,8 +243,8 @@ namespace RaldaDex
 			{
 				if (oArtikel == null)
 				{
-					laInfo.Text = "Kartonetikette muss vorher gescannt werden!";
 					InitForm();
+					laInfo.Text = "Kartonetikette muss vorher gescannt werden!";
 					return;
 				}
 

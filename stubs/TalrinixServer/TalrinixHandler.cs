@@ -96,7 +96,7 @@ namespace TalrinixServer
         public ServiceResult GetStellplatzsummedetail(string inStellplatzID, string inArtikelID, string inSNID, int inVerfuegbar, bool inVerfuegbarSpecified, out Stellplatzsumme[] outList)
         {
             outList = Z.Bestaende(inStellplatzID, inArtikelID, inSNID).Where(q => q.Stplid != "" && (inVerfuegbar == 1 ? q.Menge > 0 && !q.Gesperrt : q.Menge != 0))
-                .Select(q => Umwandeln.Stellplatzsumme(Z, q)).ToArray();
+                .Select(q => { Stellplatzsumme s = Umwandeln.Stellplatzsumme(Z, q); s.Artikel = Umwandeln.Artikel(Z.ArtikelVonId(q.Artid)); return s; }).ToArray();
             return Ok();
         }
 

@@ -366,6 +366,7 @@ namespace TalrinixServer
         [XmlAttribute] public string Firmaid = "";
         [XmlAttribute] public int Kontrolle;
         [XmlAttribute] public DateTime Kontrolldatum;
+        [XmlAttribute] public long Palette;
     }
 
     /// <summary>A packaging type offered for an article (and customer, "" for every customer).</summary>
