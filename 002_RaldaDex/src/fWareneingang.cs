@@ -311,6 +311,7 @@ namespace RaldaDex
                     if (srBarcode.ResultOK)
                     {
                         edBestellung.Text = "";
+                        bestellung = null;
                         // The scanned order number must match exactly one open order of the
                         // current supplier; zero or several matches fall through to the plain text
                         // lookup below.

@@ -247,6 +247,7 @@ namespace RaldaDex
                 MessageBox.Show(Common.GetErrorFromServiceResult(r2, "DE"));
                 return;
             }
+            bestellbewegung.MengeErfasst += menge;
 
             //Druck Wareneingangsschein
             Cursor.Current = Cursors.WaitCursor;
