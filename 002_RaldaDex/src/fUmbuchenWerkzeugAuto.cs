@@ -687,6 +687,7 @@ namespace RaldaDex
 					edSeriennummer.Text = "";
 					oSeriennummer         = null;
 					edArtikel.Focus();
+					SetButtonState();
 					Cursor.Current = Cursors.Default;
 					return;
 				}
