@@ -405,14 +405,14 @@ namespace RaldaDex
 			oArbeitsschein = null;
 			edArbeitsschein.Text = "";
 			iPos                 = 0;
+			liArbeitsscheinproduktionstueckliste = null;
+			liArbeitsscheinproduktionstuecklisteRestmenge = null;
 			InitDetailForm();
 
 			sInfotext = "Scan Arbeitsschein";
 			SetButtonState();
 
 			edArbeitsschein.Focus();
-			liArbeitsscheinproduktionstueckliste = null;
-			liArbeitsscheinproduktionstuecklisteRestmenge = null;
 		}
 
 		private void InitDetailForm()

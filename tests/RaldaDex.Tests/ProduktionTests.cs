@@ -65,6 +65,7 @@ namespace RaldaDex.Tests
                 fUmbuchenWerkzeugAuto f = b.Zeigen(new fUmbuchenWerkzeugAuto());
                 Bildschirm.Eingeben(f, "edArbeitsschein", "5000");
                 Bildschirm.Klicken(f, "btnBuchenKomplett");
+                Assert.Equal("", Bildschirm.Feld<TextBox>(f, "edArtikelVS").Text);
 
                 Zustand z = standIn.Zustand;
                 Assert.Equal(48, z.Menge("PRD-S3", "PRD-A2", ""));
