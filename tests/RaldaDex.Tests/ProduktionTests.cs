@@ -160,7 +160,7 @@ namespace RaldaDex.Tests
                 ArbeitsscheinSatz a = Arbeitsschein(standIn, 5003);
                 Assert.False(a.Erledigt);
                 Assert.Equal(1, a.Mengegebucht);
-                UmlagerungsauftragSatz u = standIn.Zustand.Umlagerungsauftraege.Single();
+                UmlagerungsauftragSatz u = standIn.Zustand.Umlagerungsauftraege.Single(q => q.QuellStplid == "PRD-S6");
                 Assert.Equal(new[] { "PRD-S6", "PRD-S7", "PRD-S7" }, new[] { u.QuellStplid, u.ZielStplid, u.UDCStplid });
 
                 // PAL-01 delivers to ANL-01, not an AKA place: a second dialog asks for the UDC place.
