@@ -456,6 +456,7 @@ namespace TalrinixServer
         [XmlAttribute] public string Lagerid;
         [XmlAttribute] public string Lagerjahrnummer;
         [XmlElement("Bewegung")] public List<BewegungSatz> Bewegungen = new List<BewegungSatz>();
+        [XmlAttribute] public string Arbschid = ""; // the work order whose receipt or issue this document is
     }
 
     public class BewegungSatz
