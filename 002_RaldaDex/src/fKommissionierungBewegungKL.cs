@@ -407,7 +407,7 @@ namespace RaldaDex
                 }
                 else if (this.oVkLadelistePosition.ArtID != this.oArtikel.Artid)
                 {
-                    this.laInfo.Text = "Gescannter Artikel entspricht nicht dem Artikel auf der Position";
+                    this.sInfotext = "Gescannter Artikel entspricht nicht dem Artikel auf der Position";
                     this.ClearArtikel();
                     this.edArtikel.Focus();
                     this.SetButtonState();

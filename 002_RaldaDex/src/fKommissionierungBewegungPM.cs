@@ -624,7 +624,7 @@ namespace RaldaDex
             // scanned for the article is cleared.
             if (this.oVkLadelistePosition.ArtID != this.oArtikel.Artid)
             {
-                laInfo.Text = "Gescannter Artikel entspricht nicht dem Artikel auf der Position";
+                sInfotext = "Gescannter Artikel entspricht nicht dem Artikel auf der Position";
                 ClearArtikel();
                 edArtikel.Focus();
                 SetButtonState();
