@@ -9,13 +9,16 @@ namespace RaldaDex.Tests
     /// <summary>
     /// Drives a screen as a user does: fills its controls, presses Enter and buttons, and answers
     /// the modal dialogs and message boxes that open meanwhile (from a WinForms timer, as the modal
-    /// loop keeps running it).
+    /// loop keeps running it). A dialog's steps run from the dialog's own message loop after the
+    /// timer tick has returned (Mono's timer does not tick again inside a tick), so the dialogs and
+    /// message boxes they open in turn are answered too.
     /// </summary>
     public sealed class Bildschirm : IDisposable
     {
         private readonly Timer timer = new Timer { Interval = 30 };
         private readonly List<KeyValuePair<Type, Action<Form>>> dialoge = new List<KeyValuePair<Type, Action<Form>>>();
         private readonly HashSet<Form> bekannt = new HashSet<Form>();
+        private Exception dialogFehler;
 
         /// <summary>Texts of the message boxes in the order they were shown.</summary>
         public List<string> Meldungen { get; private set; }
@@ -72,7 +75,31 @@ namespace RaldaDex.Tests
                 if (dialog.Key != null)
                 {
                     dialoge.Remove(dialog);
-                    dialog.Value(f);
+                    Form form = f;
+                    form.BeginInvoke(new Action(() => Ausfuehren(form, dialog.Value)));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs a dialog's steps; a dialog they leave open is closed, and a failure in them fails
+        /// the test when the driver is disposed.
+        /// </summary>
+        private void Ausfuehren(Form dialog, Action<Form> schritte)
+        {
+            try
+            {
+                schritte(dialog);
+            }
+            catch (Exception ex)
+            {
+                dialogFehler = dialogFehler ?? ex;
+            }
+            finally
+            {
+                if (!dialog.IsDisposed && dialog.Visible && dialog.DialogResult == DialogResult.None)
+                {
+                    dialog.Close();
                 }
             }
         }
@@ -133,6 +160,10 @@ namespace RaldaDex.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 f.Dispose();
+            }
+            if (dialogFehler != null)
+            {
+                throw new InvalidOperationException("Fehler im Dialog", dialogFehler);
             }
         }
     }

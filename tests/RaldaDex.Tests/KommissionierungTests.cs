@@ -24,15 +24,6 @@ namespace RaldaDex.Tests
             return f;
         }
 
-        /// <summary>
-        /// Runs the steps on the picking dialog from its own message loop rather than inside the
-        /// driver's timer tick, so the message boxes they open (notes, questions) are answered too.
-        /// </summary>
-        private static void BeiDialog<T>(Bildschirm b, Action<T> schritte) where T : Form
-        {
-            b.Bei<T>(d => d.BeginInvoke(new Action(() => schritte(d))));
-        }
-
         private static void Scannen(Form f, string stellplatz, string artikel)
         {
             Bildschirm.Eingeben(f, "edStellplatz", stellplatz);
@@ -63,7 +54,7 @@ namespace RaldaDex.Tests
                 Assert.True(liste.InKommissionierung);
                 Assert.Equal(new[] { "Huber: Lieferschein doppelt beilegen", "Ladeliste 5001: Palette mit Folie umwickeln" }, b.Meldungen);
 
-                BeiDialog<fKommissionierungBewegungPM>(b, pm =>
+                b.Bei<fKommissionierungBewegungPM>(pm =>
                 {
                     Scannen(pm, "K-01-01", "SCHRAUBE-M8");
                     vorschlag = Bildschirm.Feld<TextBox>(pm, "edMenge").Text;
@@ -99,7 +90,7 @@ namespace RaldaDex.Tests
                 standIn.Anmelden();
                 string artikel = null, ohneGebindetyp = null, mengeNull = null;
                 fKommissionierung f = LadelisteWaehlen(b, 5001);
-                BeiDialog<fKommissionierungBewegungPM>(b, pm =>
+                b.Bei<fKommissionierungBewegungPM>(pm =>
                 {
                     Scannen(pm, "K-01-01", "DECKEL-50");
                     artikel = Bildschirm.Info(pm) + "|" + Bildschirm.Feld<TextBox>(pm, "edArtikel").Text;
@@ -130,7 +121,7 @@ namespace RaldaDex.Tests
                 standIn.Anmelden().Drucker = 1;
                 string ohnePalette = null, ersteNr = null, zweiteNr = null;
                 fKommissionierung f = LadelisteWaehlen(b, 5001);
-                BeiDialog<fKommissionierungBewegungKL>(b, kl =>
+                b.Bei<fKommissionierungBewegungKL>(kl =>
                 {
                     Bildschirm.Klicken(kl, "btnPaletteAbschliessen");
                     ohnePalette = Bildschirm.Info(kl);
@@ -142,7 +133,7 @@ namespace RaldaDex.Tests
                     Speichern(kl, "10");
                 });
                 Bildschirm.Klicken(f, "btnKartone");
-                BeiDialog<fKommissionierungBewegungKL>(b, kl =>
+                b.Bei<fKommissionierungBewegungKL>(kl =>
                 {
                     zweiteNr = Bildschirm.Feld<TextBox>(kl, "edPalette").Text;
                     Scannen(kl, "K-01-02", "GRANULAT-PP");

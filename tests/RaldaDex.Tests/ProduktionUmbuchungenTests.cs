@@ -14,45 +14,6 @@ namespace RaldaDex.Tests
     /// </summary>
     public class ProduktionUmbuchungenTests
     {
-        private Exception dialogFehler;
-
-        /// <summary>
-        /// Runs the steps in the dialog of type T that the screen opens, once the form driver's
-        /// timer tick has returned (message boxes the steps open are answered by later ticks). A
-        /// dialog the steps leave open is closed; a failure in the steps is kept for
-        /// <see cref="KlickenMitDialog"/>.
-        /// </summary>
-        private void ImDialog<T>(Bildschirm b, Action<T> schritte) where T : Form
-        {
-            b.Bei<T>(d => d.BeginInvoke(new Action(() =>
-            {
-                try
-                {
-                    schritte(d);
-                }
-                catch (Exception e)
-                {
-                    dialogFehler = e;
-                }
-                finally
-                {
-                    if (!d.IsDisposed && d.Visible)
-                    {
-                        d.Close();
-                    }
-                }
-            })));
-        }
-
-        private void KlickenMitDialog(Form form, string knopf)
-        {
-            Bildschirm.Klicken(form, knopf);
-            if (dialogFehler != null)
-            {
-                throw new Exception("Fehler im Dialog", dialogFehler);
-            }
-        }
-
         private static int Druckjobs(StandIn standIn, string text)
         {
             return standIn.Zustand.Druckjobs.Count(q => q.Contains(text));
@@ -224,7 +185,7 @@ namespace RaldaDex.Tests
                 standIn.Anmelden();
                 QuareMex.Settings.PDAStellplatzKode = "WAGEN1";
                 fUmbuchenUmbuchungsliste f = b.Zeigen(new fUmbuchenUmbuchungsliste());
-                ImDialog<fUmbuchenUmbuchungslisteArtikel>(b, d =>
+                b.Bei<fUmbuchenUmbuchungslisteArtikel>(d =>
                 {
                     Bildschirm.Eingeben(d, "edQuellstellplatz", "ROH-01");
                     Bildschirm.Eingeben(d, "edArtikel", "MB100");
@@ -234,7 +195,7 @@ namespace RaldaDex.Tests
                     Bildschirm.Eingeben(d, "edMenge", "5");
                     Bildschirm.Klicken(d, "btBeenden");
                 });
-                KlickenMitDialog(f, "btBuchung");
+                Bildschirm.Klicken(f, "btBuchung");
                 Assert.Equal(new[] { "Umbuchung erstellt", "Umbuchung erstellt" }, b.Meldungen);
                 Assert.EndsWith("Anz.Bew. 2", Bildschirm.Feld<TextBox>(f, "laLagerbuchung").Text);
                 Assert.Equal(20, standIn.Zustand.Menge("S6", "R-A3", ""));
@@ -269,7 +230,7 @@ namespace RaldaDex.Tests
                 Bildschirm.Eingeben(f, "edBox", "STAB300-PROD");
                 Assert.Equal(2, ((Array)Bildschirm.Feld<DataGrid>(f, "Grid").DataSource).Length);
 
-                ImDialog<fUmbuchenMitBoxenArtikel>(b, d =>
+                b.Bei<fUmbuchenMitBoxenArtikel>(d =>
                 {
                     Assert.Equal("ROH-01", Bildschirm.Feld<TextBox>(d, "edStellplatzV").Text);
                     Bildschirm.Eingeben(d, "edQuellstellplatz", "ROH-01");
@@ -281,7 +242,7 @@ namespace RaldaDex.Tests
                     Assert.Equal("8", Bildschirm.Feld<TextBox>(d, "edMenge").Text);
                     Bildschirm.Eingeben(d, "edMenge", "8");
                 });
-                KlickenMitDialog(f, "btnStart");
+                Bildschirm.Klicken(f, "btnStart");
 
                 Assert.Equal("Artikel umgebucht. Boxen an die Pro.Stellplätze stellen!", b.Meldungen.Last());
                 Assert.Equal(25, standIn.Zustand.Menge("S4", "R-A3", ""));
@@ -320,7 +281,7 @@ namespace RaldaDex.Tests
                 Bildschirm.Eingeben(f, "edBox", "MB100-PROD");
                 Bildschirm.Eingeben(f, "edBox", "STAB300-PROD");
 
-                ImDialog<fUmbuchenMitBoxenArtikel>(b, d =>
+                b.Bei<fUmbuchenMitBoxenArtikel>(d =>
                 {
                     Bildschirm.Eingeben(d, "edQuellstellplatz", "ROH-01");
                     Bildschirm.Eingeben(d, "edArtikel", "MB100");
@@ -332,7 +293,7 @@ namespace RaldaDex.Tests
                     b.Antwort = DialogResult.Yes;
                     Bildschirm.Eingeben(d, "edMenge", "8");
                 });
-                KlickenMitDialog(f, "btnStart");
+                Bildschirm.Klicken(f, "btnStart");
 
                 Assert.Equal("Nicht alle Artikel umgebucht.", b.Meldungen.Last());
                 Assert.Equal(25, standIn.Zustand.Menge("S6", "R-A3", ""));

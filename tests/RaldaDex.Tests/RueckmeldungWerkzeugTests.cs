@@ -20,15 +20,6 @@ namespace RaldaDex.Tests
             return f;
         }
 
-        /// <summary>
-        /// Acts on the dialog once it opens, from its own message loop rather than from the driver's
-        /// timer tick, so that the dialogs and message boxes it opens in turn are answered too.
-        /// </summary>
-        private static void Bei<T>(Bildschirm b, Action<T> aktion) where T : Form
-        {
-            b.Bei<T>(f => f.BeginInvoke((MethodInvoker)(() => aktion(f))));
-        }
-
         private static ArbeitsscheinSatz Arbeitsschein(StandIn standIn, int nummer)
         {
             return standIn.Zustand.Arbeitsscheine.Single(q => q.Nummer == nummer);
@@ -49,13 +40,13 @@ namespace RaldaDex.Tests
             {
                 fRueckmeldungWerkzeug f = Oeffnen(standIn, b, "6001");
                 string vorschlag = null;
-                Bei<fRueckmeldungWerkzeugRueckmeldung>(b, d =>
+                b.Bei<fRueckmeldungWerkzeugRueckmeldung>(d =>
                 {
                     vorschlag = Bildschirm.Feld<TextBox>(d, "edMenge").Text;
                     Bildschirm.Eingeben(d, "edMenge", vorschlag);
                     Bildschirm.Eingeben(d, "edStellplatz", "WZ-LAGER-01");
                 });
-                Bei<fRueckmeldungWerkzeugEtikette>(b, e =>
+                b.Bei<fRueckmeldungWerkzeugEtikette>(e =>
                 {
                     Bildschirm.Eingeben(e, "edEtiketten", "2");
                     Bildschirm.Klicken(e, "btDrucken");
@@ -81,7 +72,7 @@ namespace RaldaDex.Tests
             {
                 fRueckmeldungWerkzeug f = Oeffnen(standIn, b, "6002");
                 string info = null;
-                Bei<fRueckmeldungWerkzeugRueckmeldung>(b, d =>
+                b.Bei<fRueckmeldungWerkzeugRueckmeldung>(d =>
                 {
                     Bildschirm.Eingeben(d, "edMenge", "5");
                     Bildschirm.Eingeben(d, "edStellplatz", "WZ-LAGER-01");
@@ -106,7 +97,7 @@ namespace RaldaDex.Tests
             using (Bildschirm b = new Bildschirm())
             {
                 fRueckmeldungWerkzeug f = Oeffnen(standIn, b, "6001");
-                Bei<fRueckmeldungWerkzeugRueckbuchung>(b, d =>
+                b.Bei<fRueckmeldungWerkzeugRueckbuchung>(d =>
                 {
                     Bildschirm.Eingeben(d, "edArtikel", "WZ-FEDER");
                     Bildschirm.Eingeben(d, "edMenge", "4");
@@ -128,14 +119,14 @@ namespace RaldaDex.Tests
             {
                 fRueckmeldungWerkzeug f = Oeffnen(standIn, b, "6001");
                 List<string> danach = null;
-                Bei<fRueckmeldungWerkzeugAusschussArtikel>(b, u =>
+                b.Bei<fRueckmeldungWerkzeugAusschussArtikel>(u =>
                 {
                     Bildschirm.Feld<DataGrid>(u, "Grid").CurrentRowIndex = Zeilen(u).FindIndex(z => z.StartsWith("WZ-FEDER"));
                     Bildschirm.Klicken(u, "btBuchung");
                     danach = Zeilen(u);
                     Bildschirm.Klicken(u, "btBeenden");
                 });
-                Bei<fRueckmeldungWerkzeugAusschuss>(b, a =>
+                b.Bei<fRueckmeldungWerkzeugAusschuss>(a =>
                 {
                     Bildschirm.Eingeben(a, "edKostenebene", "VERW");
                     Bildschirm.Eingeben(a, "edMenge", "2");
@@ -158,12 +149,12 @@ namespace RaldaDex.Tests
             {
                 fRueckmeldungWerkzeug f = Oeffnen(standIn, b, "6001");
                 string info = null;
-                Bei<fRueckmeldungWerkzeugAusschussArtikel>(b, u =>
+                b.Bei<fRueckmeldungWerkzeugAusschussArtikel>(u =>
                 {
                     Bildschirm.Klicken(u, "btnNeuerArtikel");
                     Bildschirm.Klicken(u, "btBeenden");
                 });
-                Bei<fRueckmeldungWerkzeugAusschuss>(b, a =>
+                b.Bei<fRueckmeldungWerkzeugAusschuss>(a =>
                 {
                     Bildschirm.Eingeben(a, "edArtikel", "WZ-FREMD");
                     Bildschirm.Klicken(a, "btBuchung");
@@ -187,7 +178,7 @@ namespace RaldaDex.Tests
                 fRueckmeldungWerkzeug f = Oeffnen(standIn, b, "6001");
                 List<string> zeilen = null;
                 bool buchenSichtbar = true;
-                Bei<fRueckmeldungWerkzeugAufProduktionsstellplatz>(b, p =>
+                b.Bei<fRueckmeldungWerkzeugAufProduktionsstellplatz>(p =>
                 {
                     zeilen = Zeilen(p);
                     buchenSichtbar = Bildschirm.Feld<Button>(p, "btBuchung").Visible || Bildschirm.Feld<Button>(p, "btnNeuerArtikel").Visible;

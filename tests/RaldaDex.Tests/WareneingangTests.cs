@@ -18,15 +18,6 @@ namespace RaldaDex.Tests
             return w;
         }
 
-        /// <summary>
-        /// Runs the steps from the dialog's own message loop: a message box or dialog they open
-        /// is then answered by the form driver, which it is not while it still runs a dialog action.
-        /// </summary>
-        private static void Danach(Form dialog, Action schritte)
-        {
-            dialog.BeginInvoke(schritte);
-        }
-
         private static BestellbewegungSatz Bestellbewegung(Zustand z, string id)
         {
             return z.Bestellungen.SelectMany(q => q.Bewegungen).Single(q => q.ID == id);
@@ -161,11 +152,8 @@ namespace RaldaDex.Tests
                     Bildschirm.Eingeben(f, "edArtikel", "GRANULAT-PP");
                     offen.Add(Bildschirm.Feld<Control>(f, "edMengeOffen").Text);
                     Bildschirm.Eingeben(f, "edSeriennummer", "CH-2001");
-                    Danach(f, () =>
-                    {
-                        Bildschirm.Eingeben(f, "edMenge", "201");
-                        Bildschirm.Klicken(f, "btBeenden");
-                    });
+                    Bildschirm.Eingeben(f, "edMenge", "201");
+                    Bildschirm.Klicken(f, "btBeenden");
                 });
                 Bildschirm.Eingeben(Wareneingang(b, "4800"), "edBestellung", "4501");
 
@@ -197,13 +185,10 @@ namespace RaldaDex.Tests
                 b.Bei<fWareneingangsbuchung>(f =>
                 {
                     Bildschirm.Eingeben(f, "edArtikel", "DECKEL-50");
-                    Danach(f, () =>
-                    {
-                        Bildschirm.Eingeben(f, "edMenge", "80");
-                        buchungenNachAbbruch = z.EKLieferscheine.Count(q => q.Nummer == "4800");
-                        Bildschirm.Eingeben(f, "edMenge", "80");
-                        Bildschirm.Klicken(f, "btBeenden");
-                    });
+                    Bildschirm.Eingeben(f, "edMenge", "80");
+                    buchungenNachAbbruch = z.EKLieferscheine.Count(q => q.Nummer == "4800");
+                    Bildschirm.Eingeben(f, "edMenge", "80");
+                    Bildschirm.Klicken(f, "btBeenden");
                 });
                 Bildschirm.Eingeben(Wareneingang(b, "4800"), "edBestellung", "4501");
 
