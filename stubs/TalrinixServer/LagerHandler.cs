@@ -46,13 +46,13 @@ namespace TalrinixServer
             {
                 return Fehler("Kostenebene oder Kostenart nicht gefunden");
             }
-            string fehler = Z.Entnehmen(inArtikelID, inSNID, (double)inMenge, inDepotID, inStellplatzID, inCheckVerfuegbarkeit == KontrolleVerfuegbarkeit.Ja);
+            string lagerid;
+            BewegungSatz bewegung;
+            string fehler = Z.Ausbuchen(out lagerid, inArtikelID, inSNID, (double)inMenge, inDepotID, inStellplatzID, inCheckVerfuegbarkeit == KontrolleVerfuegbarkeit.Ja, out bewegung);
             if (fehler != null)
             {
                 return Fehler(fehler);
             }
-            string lagerid = "";
-            BewegungSatz bewegung = Z.Bewegung(ref lagerid, inArtikelID, inSNID, (double)inMenge, inStellplatzID, "");
             Z.Protokollieren("Entnahme", Z.Protokoll, string.Format("{0} {1} Kostenebene {2} Kostenart {3}", inArtikelID, inMenge, inKoeid, inKoaid));
             outLagerbewegung = Umwandeln.LagerLagerbewegung(Z, lagerid, bewegung);
             return Ok();

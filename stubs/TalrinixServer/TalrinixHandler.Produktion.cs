@@ -8,11 +8,6 @@ namespace TalrinixServer
 {
     public partial class TalrinixHandler
     {
-        private ArbeitsscheinSatz ProduktionArbeitsschein(string arbschid)
-        {
-            return Z.Arbeitsscheine.FirstOrDefault(q => q.Arbschid == arbschid);
-        }
-
         /// <summary>Free stock rows of the article on the location (serial number "" = any), oldest first.</summary>
         private IEnumerable<BestandSatz> ProduktionFreieBestaende(string stplid, string artid, string snid)
         {
@@ -76,7 +71,7 @@ namespace TalrinixServer
         {
             outList = null;
             outListMitRestmenge = null;
-            ArbeitsscheinSatz a = ProduktionArbeitsschein(inArbschid);
+            ArbeitsscheinSatz a = Z.ArbeitsscheinVonId(inArbschid);
             if (a == null)
             {
                 return Fehler("Arbeitsschein nicht gefunden");
@@ -105,7 +100,7 @@ namespace TalrinixServer
         public ServiceResult CreateArbeitsscheinLagerbuchungUmbuchung(string inArbschid, string inProdstuid, string inArtid, string inMassid, string inSnid, string inStplid, string inGegenstplid, string inLagerid, double inMenge, bool inMengeSpecified, UserContext inUsercontext, out string outLagerid)
         {
             outLagerid = inLagerid;
-            ArbeitsscheinSatz a = ProduktionArbeitsschein(inArbschid);
+            ArbeitsscheinSatz a = Z.ArbeitsscheinVonId(inArbschid);
             if (a == null || a.Erledigt)
             {
                 return Fehler(a == null ? "Arbeitsschein nicht gefunden" : "Arbeitsschein " + a.Nummer + " ist bereits erledigt");
@@ -152,7 +147,7 @@ namespace TalrinixServer
         /// <summary>Records a worker's time (seconds since midnight) spent on staging the work order.</summary>
         public ServiceResult InsertMitarbeiterzeitStartStopWarenentnahme(UserContext inUsercontext, string inArbschid, DateTime inDatum, bool inDatumSpecified, int inStartinseconds, bool inStartinsecondsSpecified, int inStopinseconds, bool inStopinsecondsSpecified, string inBemerkung)
         {
-            ArbeitsscheinSatz a = ProduktionArbeitsschein(inArbschid);
+            ArbeitsscheinSatz a = Z.ArbeitsscheinVonId(inArbschid);
             if (a == null)
             {
                 return Fehler("Arbeitsschein nicht gefunden");
@@ -207,7 +202,7 @@ namespace TalrinixServer
         /// </summary>
         public ServiceResult RueckmeldenArbeitsschein(Arbeitsschein arbeitsschein, Arbeitsscheinseriennummer[] arbeitsscheinseriennummern, string stplid, double menge, bool mengeSpecified, double mengeAusschuss, bool mengeAusschussSpecified, UserContext userContext)
         {
-            ArbeitsscheinSatz a = arbeitsschein == null ? null : ProduktionArbeitsschein(arbeitsschein.Arbschid);
+            ArbeitsscheinSatz a = arbeitsschein == null ? null : Z.ArbeitsscheinVonId(arbeitsschein.Arbschid);
             if (a == null || a.Erledigt)
             {
                 return Fehler(a == null ? "Arbeitsschein nicht gefunden" : "Arbeitsschein " + a.Nummer + " ist bereits erledigt");
@@ -287,7 +282,7 @@ namespace TalrinixServer
 
         public ServiceResult SetArbeitsscheinErledigt(string inArbschid, UserContext inUsercontext)
         {
-            ArbeitsscheinSatz a = ProduktionArbeitsschein(inArbschid);
+            ArbeitsscheinSatz a = Z.ArbeitsscheinVonId(inArbschid);
             if (a == null || a.Erledigt)
             {
                 return Fehler(a == null ? "Arbeitsschein nicht gefunden" : "Arbeitsschein " + a.Nummer + " ist bereits erledigt");

@@ -25,13 +25,13 @@ namespace TalrinixServer
             {
                 return Fehler("Stellplatz nicht gefunden");
             }
-            string fehler = Z.Entnehmen(inArtikelID, inSNID, (double)inMenge, inDepotID, inStellplatzID, inCheckVerfuegbarkeit == KontrolleVerfuegbarkeit.Ja);
+            string lagerid;
+            BewegungSatz bewegung;
+            string fehler = Z.Ausbuchen(out lagerid, inArtikelID, inSNID, (double)inMenge, inDepotID, inStellplatzID, inCheckVerfuegbarkeit == KontrolleVerfuegbarkeit.Ja, out bewegung);
             if (fehler != null)
             {
                 return Fehler(fehler);
             }
-            string lagerid = "";
-            BewegungSatz bewegung = Z.Bewegung(ref lagerid, inArtikelID, inSNID, (double)inMenge, inStellplatzID, "");
             Z.Protokollieren("Ausbuchung", Z.Protokoll, string.Format("{0} {1} SN {2} {3} von {4} Kostenebene {5} Kostenart {6} ({7})", lagerid, inArtikelID, inSNID, inMenge, inStellplatzID, inKostenebeneID, inKostenartID, inUserContext == null ? "" : inUserContext.UserCode));
             outLagerbewegung = Umwandeln.Lagerbewegung(lagerid, bewegung);
             return Ok();

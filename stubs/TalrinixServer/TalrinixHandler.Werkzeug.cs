@@ -8,16 +8,6 @@ namespace TalrinixServer
 {
     public partial class TalrinixHandler
     {
-        private static bool WerkzeugGesperrt(StellplatzSatz stpl)
-        {
-            return stpl.Status != Stellplatzstatus.Verfuegbar && stpl.Status != Stellplatzstatus.All;
-        }
-
-        private ArbeitsscheinSatz WerkzeugArbeitsschein(string arbschid)
-        {
-            return Z.Arbeitsscheine.FirstOrDefault(q => q.Arbschid == arbschid);
-        }
-
         /// <summary>
         /// Where the article is put away: the location kept for it (ArtikelStellplatz), else the
         /// location holding its newest free stock; production and blocked locations are never
@@ -31,7 +21,7 @@ namespace TalrinixServer
             {
                 return Fehler("Artikel nicht gefunden");
             }
-            Func<StellplatzSatz, bool> passt = s => s != null && !s.Produktion && !WerkzeugGesperrt(s)
+            Func<StellplatzSatz, bool> passt = s => s != null && !s.Produktion && !s.Gesperrt
                 && (string.IsNullOrEmpty(inDepotID) || s.Depotid == inDepotID)
                 && (inPalettenart == 0 || s.Palettenart == inPalettenart.ToString())
                 && (string.IsNullOrEmpty(inZusatzfilter) || s.Stplkode.StartsWith(inZusatzfilter.Trim(), StringComparison.OrdinalIgnoreCase));
@@ -57,7 +47,7 @@ namespace TalrinixServer
             {
                 return Fehler("Stellplatz nicht gefunden");
             }
-            if (WerkzeugGesperrt(stpl))
+            if (stpl.Gesperrt)
             {
                 return Fehler("Stellplatz " + stpl.Stplkode + " ist gesperrt");
             }
@@ -82,7 +72,7 @@ namespace TalrinixServer
         public ServiceResult CreateArbeitsscheinLagerbuchungEingang(string inArbschid, string inStplid, string inSnnummer, double inMenge, bool inMengeSpecified, UserContext inUsercontext, out string outLagerid)
         {
             outLagerid = null;
-            ArbeitsscheinSatz a = WerkzeugArbeitsschein(inArbschid);
+            ArbeitsscheinSatz a = Z.ArbeitsscheinVonId(inArbschid);
             if (a == null || a.Erledigt)
             {
                 return Fehler("Arbeitsschein nicht gefunden oder erledigt");
@@ -119,7 +109,7 @@ namespace TalrinixServer
         public ServiceResult CreateArbeitsscheinLagerbuchungAusgang(string inArbschid, double inMenge, bool inMengeSpecified, UserContext inUsercontext, out string outLagerid)
         {
             outLagerid = null;
-            ArbeitsscheinSatz a = WerkzeugArbeitsschein(inArbschid);
+            ArbeitsscheinSatz a = Z.ArbeitsscheinVonId(inArbschid);
             if (a == null || a.Erledigt)
             {
                 return Fehler("Arbeitsschein nicht gefunden oder erledigt");
@@ -191,7 +181,7 @@ namespace TalrinixServer
                     return "Lagerbuchung " + lagerid + ": Menge nicht mehr auf Stellplatz " + Z.StellplatzVonId(ziel.Key.ZielStplid).Stplkode;
                 }
             }
-            ArbeitsscheinSatz a = WerkzeugArbeitsschein(lager.Arbschid);
+            ArbeitsscheinSatz a = Z.ArbeitsscheinVonId(lager.Arbschid);
             foreach (BewegungSatz b in lager.Bewegungen)
             {
                 if (b.ZielStplid != "")
@@ -276,13 +266,13 @@ namespace TalrinixServer
             {
                 return Fehler("Stellplatz nicht gefunden");
             }
-            string fehler = Z.Entnehmen(inArtikelID, inSNID, (double)inMenge, inDepotID, inStellplatzID, inCheckVerfuegbarkeit == KontrolleVerfuegbarkeit.Ja);
+            string lagerid;
+            BewegungSatz bewegung;
+            string fehler = Z.Ausbuchen(out lagerid, inArtikelID, inSNID, (double)inMenge, inDepotID, inStellplatzID, inCheckVerfuegbarkeit == KontrolleVerfuegbarkeit.Ja, out bewegung);
             if (fehler != null)
             {
                 return Fehler(fehler);
             }
-            string lagerid = "";
-            BewegungSatz bewegung = Z.Bewegung(ref lagerid, inArtikelID, inSNID, (double)inMenge, inStellplatzID, "");
             Z.Protokollieren("Ausschuss", Z.Protokoll, string.Format("{0} {1} SN {2} {3} von {4} Kostenebene {5}", lagerid, inArtikelID, inSNID, inMenge, inStellplatzID, sKostenebeneID));
             outLagerbewegung = Umwandeln.Lagerbewegung(lagerid, bewegung);
             return Ok();

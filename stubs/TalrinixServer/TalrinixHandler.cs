@@ -41,7 +41,7 @@ namespace TalrinixServer
             {
                 return "Stellplatz " + stpl.Stplkode + " liegt nicht im Depot";
             }
-            if (gesperrteIgnorieren && stpl.Status != Stellplatzstatus.Verfuegbar && stpl.Status != Stellplatzstatus.All)
+            if (gesperrteIgnorieren && stpl.Gesperrt)
             {
                 return "Stellplatz " + stpl.Stplkode + " ist gesperrt";
             }
@@ -211,7 +211,7 @@ namespace TalrinixServer
         public ServiceResult GetArbeitsscheinSeriennummer(string inArbschid, double inMenge, bool inMengeSpecified, UserContext inUsercontext, out Arbeitsscheinseriennummer[] outList)
         {
             outList = null;
-            ArbeitsscheinSatz a = Z.Arbeitsscheine.FirstOrDefault(q => q.Arbschid == inArbschid);
+            ArbeitsscheinSatz a = Z.ArbeitsscheinVonId(inArbschid);
             if (a == null)
             {
                 return Fehler("Arbeitsschein nicht gefunden");
@@ -228,7 +228,7 @@ namespace TalrinixServer
         public ServiceResult CheckArbeitsscheinStellplatzmengeMitText(string inArbschid, double inMenge, bool inMengeSpecified, UserContext inUsercontext, out string outMeldung)
         {
             outMeldung = null;
-            ArbeitsscheinSatz a = Z.Arbeitsscheine.FirstOrDefault(q => q.Arbschid == inArbschid);
+            ArbeitsscheinSatz a = Z.ArbeitsscheinVonId(inArbschid);
             if (a == null)
             {
                 return Fehler("Arbeitsschein nicht gefunden");

@@ -82,6 +82,11 @@ namespace TalrinixServer
             return Stellplaetze.FirstOrDefault(q => string.Equals(q.Stplkode, (kode ?? "").Trim(), StringComparison.OrdinalIgnoreCase));
         }
 
+        public ArbeitsscheinSatz ArbeitsscheinVonId(string arbschid)
+        {
+            return Arbeitsscheine.FirstOrDefault(q => q.Arbschid == arbschid);
+        }
+
         public SeriennummerSatz SeriennummerVonId(string snid)
         {
             return Seriennummern.FirstOrDefault(q => q.Snid == snid);
@@ -152,6 +157,22 @@ namespace TalrinixServer
             }
             Buchen(depotid, stplid, artid, snid, -menge);
             return null;
+        }
+
+        /// <summary>
+        /// Takes stock off a place and records the movement in a new stock document (lagerid);
+        /// null means booked, else the German reason.
+        /// </summary>
+        public string Ausbuchen(out string lagerid, string artid, string snid, double menge, string depotid, string stplid, bool pruefen, out BewegungSatz bewegung)
+        {
+            lagerid = "";
+            bewegung = null;
+            string fehler = Entnehmen(artid, snid, menge, depotid, stplid, pruefen);
+            if (fehler == null)
+            {
+                bewegung = Bewegung(ref lagerid, artid, snid, menge, stplid, "");
+            }
+            return fehler;
         }
 
         /// <summary>The depots configured for a kind such as STANDARD (Einstellung Bereich "Depot", Wert = Depotids).</summary>
@@ -252,6 +273,13 @@ namespace TalrinixServer
         [XmlAttribute] public string Anlieferung = "";
         /// <summary>Boxes with open cartons stand here.</summary>
         [XmlAttribute] public bool OffeneKartone;
+
+        /// <summary>Blocked or inactive.</summary>
+        [XmlIgnore]
+        public bool Gesperrt
+        {
+            get { return Status != Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzstatus.Verfuegbar && Status != Pocket.RALNONO.Radix.Talrinix.TalrinixNS.Stellplatzstatus.All; }
+        }
     }
 
     /// <summary>Minimum stock (box quantity) of an article on a location.</summary>
