@@ -166,12 +166,14 @@ namespace RaldaDex.Tests
             {
                 standIn.Anmelden();
                 fInventar f = b.Zeigen(new fInventar());
-                Bildschirm.Eingeben(f, "edStellplatz", "B-01-01");
-                Bildschirm.Eingeben(f, "edArtikel", "DECKEL-50");
-                Bildschirm.Eingeben(f, "edMenge", "12,5");
+                Bildschirm.Eingeben(f, "edStellplatz", "K-01-02");
+                // The first scan of a freshly opened screen shows the location's row (two SN summed).
+                Assert.Equal(1, Bildschirm.Feld<DataGrid>(f, "Grid").VisibleRowCount);
+                Bildschirm.Eingeben(f, "edArtikel", "GRANULAT-PP");
+                Bildschirm.Eingeben(f, "edMenge", "78,5");
 
-                Assert.Equal(new[] { "SI1 A3 : Inventur: gezählt 12,5, Bestand 15" }, standIn.Zustand.Korrekturen);
-                Assert.Equal("Korrektur erfasst: gezählt 12,5, Bestand 15", Bildschirm.Info(f));
+                Assert.Equal(new[] { "SK2 A2 : Inventur: gezählt 78,5, Bestand 80" }, standIn.Zustand.Korrekturen);
+                Assert.Equal("Korrektur erfasst: gezählt 78,5, Bestand 80", Bildschirm.Info(f));
             }
         }
 

@@ -333,6 +333,9 @@ namespace Pocket.RALNONO.Radix
             {
                 taBestand.Rows.Add(dArtikelkode[artid], dBestand[artid]);
             }
+            // Binds the filled rows anew: Mono's DataGrid does not always show rows added to a table bound empty.
+            Grid.DataSource = null;
+            Grid.DataSource = taBestand;
             laInfo.Text = "Artikel scannen";
             edArtikel.Focus();
         }
