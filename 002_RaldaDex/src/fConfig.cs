@@ -5,8 +5,8 @@ using Pocket.RALNONO.Radix;
 namespace RaldaDex
 {
     /// <summary>
-    /// Konfiguration: bearbeitet QuareMex.Settings; "OK" speichert (und initialisiert damit die
-    /// Services neu), "Abbruch" lässt die Einstellungen unverändert.
+    /// Configuration: edits QuareMex.Settings; "OK" saves them (and so initialises the services
+    /// anew), "Abbruch" leaves the settings unchanged.
     /// </summary>
     public class fConfig : Form
     {

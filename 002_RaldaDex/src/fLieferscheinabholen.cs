@@ -9,8 +9,8 @@ using BenutzerNS = Pocket.RALNONO.Radix.BenutzerNS;
 namespace RaldaDex
 {
     /// <summary>
-    /// Lieferschein abgeholt: Lieferschein-Barcode scannen, EK-Lieferschein suchen und die Abholung
-    /// als Protokolleintrag festhalten.
+    /// Lieferschein abgeholt: scan the delivery-note barcode, look up the purchase delivery note and
+    /// record the pick-up as a protocol entry.
     /// </summary>
     public class fLieferscheinabholen : Form
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace RaldaDex
 {
     /// <summary>
-    /// Menü der Kommissionierung.
+    /// Picking menu.
     /// </summary>
     public partial class fMainKommissionierung : Form
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace RaldaDex
 {
     /// <summary>
-    /// Menü der manuellen Umbuchungen, Entnahmen und Wareneingänge.
+    /// Menu of the manual transfers, withdrawals and goods receipts.
     /// </summary>
     public partial class fMainUmbuchungen : Form
     {

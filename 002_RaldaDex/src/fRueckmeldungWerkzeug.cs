@@ -7,8 +7,8 @@ using UserContext = Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext;
 namespace RaldaDex
 {
     /// <summary>
-    /// Rückmeldung Werkzeug: Arbeitsschein scannen, dann Rückmeldung, Rückbuchung, Ausschuss oder
-    /// Bestand am Produktionsstellplatz zu diesem Arbeitsschein öffnen.
+    /// Rückmeldung Werkzeug: scan the work order, then open the receipt, the return, the scrap or
+    /// the stock on the production location for this work order.
     /// </summary>
     public class fRueckmeldungWerkzeug : Form
     {

@@ -7,8 +7,8 @@ using Pocket.RALNONO.Radix.Talrinix.TalrinixNS;
 namespace RaldaDex
 {
     /// <summary>
-    /// RW Etikette: druckt nach der Rückmeldung Werkzeug je Lagerbuchung die gewünschte Anzahl
-    /// Rohmaterial-Etiketten auf den konfigurierten Drucker.
+    /// RW Etikette: after the Rückmeldung Werkzeug, prints the wanted number of raw-material labels
+    /// per stock booking on the configured printer.
     /// </summary>
     public class fRueckmeldungWerkzeugEtikette : Form
     {
