@@ -323,9 +323,14 @@ namespace RaldaDex
 
 					if (bKontrolliert)
 					{
-						// Picks the entry for the scanned package. It is dereferenced right below,
-						// so it relies on the fetched list containing the number that was scanned.
+						// Picks the entry for the scanned package. A number that is not in the
+						// fetched list is refused.
 						Packstuecknummer packstuecknummer = packstuecknummern.Where(q => q.Packstnrnummer == iPackstuecknummer).FirstOrDefault();
+						if (packstuecknummer == null)
+						{
+							laInfo.Text = "Packstücknummer nicht vorhanden!";
+							return;
+						}
 
 						{
 							Stellplatzsumme[] lstellplatzsumme = null;
@@ -494,6 +499,11 @@ namespace RaldaDex
 							}
 						}
 					}
+				}
+
+				if (errorText != "")
+				{
+					MessageBox.Show(errorText);
 				}
 			}
 
