@@ -493,6 +493,10 @@ namespace RaldaDex
             if (!String.IsNullOrEmpty(this.sInfotext))
             {
                 this.laInfo.Text = this.sInfotext;
+                this.oArtikel = null;
+                this.edArtikelBeschr.Text = "";
+                this.laMasseinheit.Text = "";
+                this.SetButtonState();
                 edArtikel.Focus();
                 edArtikel.SelectAll();
                 return;
