@@ -81,6 +81,7 @@ namespace RaldaDex
                 // Shows the barcode as returned by the service, which may differ from the scanned
                 // text.
                 this.edInfo.Text = "Barcode: " + barcodeOut.Barcode + Environment.NewLine + "Packstuecknummer: " + barcodeOut.Packstuecknummer;
+                this.laInfo.Text = "";
                 // The input is cleared only on success, so a rejected scan stays in the field for
                 // correction.
                 this.edPackstuecketikette.Text = "";
