@@ -222,11 +222,12 @@ namespace RaldaDex
         }
 
         /// <summary>
-        /// Every key press reloads the list from the current text box content as a first load.
+        /// Pressing Enter reloads the list from the current text box content as a first load.
         /// </summary>
         private void edLadeliste_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            LadenLadeliste(this.edLadeliste.Text, true);
+            if (e.KeyChar == (char)Keys.Enter)
+                LadenLadeliste(this.edLadeliste.Text, true);
         }
 
         /// <summary>
