@@ -433,12 +433,12 @@ namespace RaldaDex
                     // If the query fails, the quantity field stays empty.
                     if (sr.ResultOK)
                     {
-                        // Suggests the smaller figure. If stock on the place is below the line
-                        // quantity, the stock is shown; otherwise the amount still open is shown.
+                        // Suggests the smaller figure. If stock on the place is below the amount
+                        // still open, the stock is shown; otherwise the amount still open is shown.
                         // Example: Menge 10, MengeErfasst 4, stock 6 shows 6; the same line with
                         // stock 20 also shows 6, which is 10 - 4.
                         var dMengeDiff = this.oVkLadelistePosition.Menge - this.oVkLadelistePosition.MengeErfasst;
-                        if (oMenge.Menge < this.oVkLadelistePosition.Menge)
+                        if (oMenge.Menge < dMengeDiff)
                         {
                             this.edMenge.Text = oMenge.Menge.ConvertTo(3);
                         }
@@ -540,6 +540,7 @@ namespace RaldaDex
                     // Resets the picked quantity and rebuilds it from the server's package numbers
                     // instead of adding dMenge locally. This way the local count matches what was
                     // actually booked, and the check in LadenPositionsdaten works on that count.
+                    var dMengeErfasstVorher = this.oVkLadelistePosition.MengeErfasst;
                     this.oVkLadelistePosition.MengeErfasst = 0;
                     Kollonummerinfo[] liKollonrToPrint = null;
                     var sr2 = VerkaufProxy.Try(q => q.GetLadelisteBewegungKollonummerinfo(this.oVkLadelistePosition.ID, "", -1, true, out liKollonrToPrint));
@@ -573,6 +574,12 @@ namespace RaldaDex
                                 laInfo.Text = sr.GetErrorFromServiceResult("DE");
                             }
                         }
+                    }
+                    if (!sr2.ResultOK)
+                    {
+                        // The booking is saved, so without the server's count it is added locally.
+                        this.oVkLadelistePosition.MengeErfasst = dMengeErfasstVorher + dMenge;
+                        MessageBox.Show(sr2.GetErrorFromServiceResult("DE"), "Kommissionierung", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     }
                     // Passes true so the next open line is shown only once this one is complete.
                     LadenPositionsdaten(true, false);
