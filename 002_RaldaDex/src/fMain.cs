@@ -34,9 +34,8 @@ namespace RaldaDex
 
 
             string version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            // If login returns false, Load returns without exiting, so the menu still appears
-            // without a user being fetched.
-            if (fACSLogin.Execute(new fConfig(), version, false)== false) { return; }
+            // If login returns false, the application ends before any user is fetched.
+            if (fACSLogin.Execute(new fConfig(), version, false)== false) { Application.Exit(); return; }
 
 
             // A login that leaves no user ID ends the application rather than showing a menu with

@@ -42,6 +42,7 @@ namespace RaldaDex.Tests
                 fMain main = Starten(standIn, b, "NIEMAND");
                 Assert.Equal(new[] { "Benutzer 'NIEMAND' nicht gefunden" }, b.Meldungen);
                 Assert.DoesNotContain("NIEMAND", Bildschirm.Info(main));
+                Assert.False(main.Visible);
             }
         }
     }
