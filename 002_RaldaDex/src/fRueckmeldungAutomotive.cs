@@ -64,15 +64,15 @@ public class fRueckmeldungAutomotive : Form
     if (e.KeyChar == 13)
     {
       int iArbscheinNr;
-      // An empty field is sent as order number 0 so the service reports the error; non-numeric
-      // text makes Convert.ToInt32 throw.
+      // An empty or non-numeric field is sent as order number 0 so the service reports the
+      // error.
       if (String.IsNullOrEmpty(edArbeitsschein.Text))
       {
         iArbscheinNr = 0;
       }
       else
       {
-        iArbscheinNr = Convert.ToInt32(edArbeitsschein.Text);
+        Int32.TryParse(edArbeitsschein.Text, out iArbscheinNr);
       }
 
       var oResult = TalrinixProxy.Try(q => q.GetArbeitsscheinFromScan(iArbscheinNr, true,
@@ -105,6 +105,7 @@ public class fRueckmeldungAutomotive : Form
     // and suggests a bin.
     if (e.KeyChar != (char)13)
     {
+      liArbeitsscheinseriennummer = null;
       QuareMex.HandleNumKeyPress(sender, e);
       return;
     }
@@ -416,6 +417,8 @@ public class fRueckmeldungAutomotive : Form
       BenutzerProxy.Try(q => q.CreateProtokollEintrag(
           Common.ConvertUserContext<Pocket.RALNONO.Radix.BenutzerNS.UserContext>(QuareMex.Settings.oUserContext),
           "WS-ERROR", "PDA-RUECKMELDUNG", "GetArbeitsscheinFromScan: " + oResultAS.GetErrorFromServiceResult("DE")));
+      InitForm();
+      laInfo.Text = oResultAS.GetErrorFromServiceResult("DE");
       return;
     }
 
@@ -501,8 +504,8 @@ public class fRueckmeldungAutomotive : Form
     }
 
 
-    // The form is reset only after a successful posting; every earlier return keeps the entered
-    // values for another attempt.
+    // The form is reset only after a successful posting; every return before the posting keeps the
+    // entered values for another attempt.
     InitForm();
   }
 

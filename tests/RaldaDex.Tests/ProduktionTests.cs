@@ -182,6 +182,8 @@ namespace RaldaDex.Tests
             {
                 standIn.Anmelden();
                 fRueckmeldungAutomotive f = b.Zeigen(new fRueckmeldungAutomotive());
+                Bildschirm.Eingeben(f, "edArbeitsschein", "AS5001");
+                Assert.Equal("Arbeitsschein 0 nicht gefunden", Bildschirm.Info(f));
                 Bildschirm.Eingeben(f, "edArbeitsschein", "5001");
                 Bildschirm.Eingeben(f, "edMenge", "0");
                 Assert.Equal("Menge muss größer 0 sein", Bildschirm.Info(f));
