@@ -211,6 +211,8 @@ namespace RaldaDex
                 if (!string.IsNullOrEmpty(sInfotext))
                 {
                     laInfo.Text = sInfotext;
+                    oArtikel = null;
+                    SetButtonState();
                     edArtikel.Focus();
                     edArtikel.SelectAll();
                     return;
