@@ -455,7 +455,10 @@ namespace RaldaDex
           // Enter on the target location books straight away once every precondition holds, so
           // scanning the location is the last step of the normal flow.
           if (btBuchung.Enabled)
+          {
             Buchen();
+            return;
+          }
         }
         SetButtonState();
       }
