@@ -349,6 +349,14 @@ namespace RaldaDex
                     break;
             }
 
+            if (System.Math.Round(reset, 3) > 0)
+            {
+                laInfo.Text = "Menge konnte nicht vollständig gebucht werden";
+                LoeschenLagerbuchung();
+                Cursor.Current = Cursors.Default;
+                return;
+            }
+
             if (liLagerIDEingang.Count > 0)
             {
                 BenutzerProxy.Try(q =>

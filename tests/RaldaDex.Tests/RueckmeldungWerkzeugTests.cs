@@ -44,6 +44,11 @@ namespace RaldaDex.Tests
                 {
                     vorschlag = Bildschirm.Feld<TextBox>(d, "edMenge").Text;
                     Bildschirm.Eingeben(d, "edMenge", vorschlag);
+                    // Raised after Enter: the two serial numbers read for 6 cover only 12.
+                    Bildschirm.Feld<TextBox>(d, "edMenge").Text = "13";
+                    Bildschirm.Eingeben(d, "edStellplatz", "WZ-LAGER-01");
+                    Assert.Equal("Menge konnte nicht vollständig gebucht werden", Bildschirm.Info(d));
+                    Bildschirm.Eingeben(d, "edMenge", vorschlag);
                     Bildschirm.Eingeben(d, "edStellplatz", "WZ-LAGER-01");
                 });
                 b.Bei<fRueckmeldungWerkzeugEtikette>(e =>
