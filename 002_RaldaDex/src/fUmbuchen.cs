@@ -658,6 +658,8 @@ namespace RaldaDex
                 // selected so the worker can scan again.
                 if(!String.IsNullOrEmpty(sInfotext))
                 {
+                    oArtikel = null;
+                    SetButtonState();
                     laInfo.Text = sInfotext;
                     edArtikel.Focus();
                     edArtikel.SelectAll();
