@@ -599,7 +599,8 @@ namespace RaldaDex
         }
 
         /// <summary>
-        /// Leaving the field reads the location again without the proposal check done on Enter.
+        /// Leaving the field reads the location again without the proposal check done on Enter,
+        /// and clears the item, serial number and quantity read for the old location.
         /// </summary>
         private void edStellplatz_LostFocus(object sender, EventArgs e)
         {
@@ -612,6 +613,14 @@ namespace RaldaDex
             }
 
             oStellplatz = QuareMex.LesenStellplatz(sender, "", true, out sInfotext);
+            oArtikel = null;
+            oSeriennummer = null;
+            edArtikel.Text = "";
+            edArtikelBeschr.Text = "";
+            laMasseinheit.Text = "";
+            cbSN.Text = "";
+            cbSN.Items.Clear();
+            edMenge.Text = "";
             SetButtonState();
         }
 
@@ -668,11 +677,11 @@ namespace RaldaDex
                 }
 
                 // The confirmed item must be the same item as the one scanned from the demand
-                // list. This check relies on oArtikelBL being set, since a location can only be
-                // scanned once a demand-list item exists.
-                if (oArtikel.Artid != oArtikelBL.Artid)
+                // list. Without a demand-list item the item is refused.
+                if ((oArtikelBL == null) || (oArtikel.Artid != oArtikelBL.Artid))
                 {
                     sInfotext = "Artikel muss übereinstimmen";
+                    oArtikel = null;
                     edArtikel.Text = "";
                     edArtikel.Focus();
                     SetButtonState();
