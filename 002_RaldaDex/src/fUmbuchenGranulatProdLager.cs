@@ -400,9 +400,9 @@ namespace RaldaDex {
 
 			// prüfen ob der verfügbare Bestand überschritten wird wenn in negative Menge gebucht wird
 			Stellplatzsumme oMenge = null;
-			// Passes empty article and serial ids, so the check compares against the total on the
-			// production location across all articles, not against this article's stock.
-			ServiceResult oResult = TalrinixProxy.Try(oProxy => oProxy.GetStellplatzsumme(oStellplatzProd.Stplid, "", "", out oMenge));
+			// Passes the article and serial ids, so the check compares against this article's stock
+			// on the production location.
+			ServiceResult oResult = TalrinixProxy.Try(oProxy => oProxy.GetStellplatzsumme(oStellplatzProd.Stplid, oArtikel.Artid, (oSeriennummer != null ? oSeriennummer.Snid : ""), out oMenge));
 			// If the stock query fails, the error is shown but the booking still goes ahead
 			// without the question.
 			if (!oResult.ResultOK) {

@@ -101,6 +101,15 @@ namespace RaldaDex.Tests
                 Assert.Equal(50, standIn.Zustand.Menge("S4", "R-A1", "R-SN2"));
                 Assert.Equal(430, standIn.Zustand.Menge("R-S1", "R-A1", "R-SN2"));
                 Assert.Equal(3, Druckjobs(standIn, "Menge 10 Drucker 2"));
+
+                // PROD holds 65 of another article, but only 50 of this one.
+                b.Antwort = DialogResult.No;
+                Bildschirm.Eingeben(f, "edArtikel", "GRANULAT-PE");
+                Bildschirm.Eingeben(f, "edStellplatz", "ROH-01");
+                Bildschirm.Eingeben(f, "edMenge", "60");
+                Bildschirm.Klicken(f, "btBuchung");
+                Assert.Equal("Menge auf Produktionsstellplatz wird negativ. Weiter?", b.Meldungen.Last());
+                Assert.Equal(50, standIn.Zustand.Menge("S4", "R-A1", "R-SN2"));
             }
         }
 
