@@ -307,7 +307,7 @@ namespace RaldaDex
 
 			// A new delivery spot is accepted only if it has the same pallet type as the order's
 			// current target spot.
-			if( this.oStellplatzAnlieferungOld.StplPalettenart == this.oStellplatzAnlieferungNew.StplPalettenart )
+			if( this.oStellplatzAnlieferungOld != null && this.oStellplatzAnlieferungOld.StplPalettenart == this.oStellplatzAnlieferungNew.StplPalettenart )
 			{
 				// Priority 1 means urgent, matching how the checkbox is filled on lookup.
 				int iEilauftrag = 0;
@@ -400,12 +400,13 @@ namespace RaldaDex
 			// The lookup runs only when Enter, char 13, is pressed.
 			if( e.KeyChar == (char)13 )
 			{
-				// Spots from the previous order are cleared first, so a failed lookup leaves
-				// nothing stale to save.
+				// Spots and the spot list of the previous order are cleared first, so nothing
+				// stale can be picked or saved.
 				this.edStellplatzOld.Text = "";
 				this.edZielstellplatz.Text = "";
 				this.oStellplatzAnlieferungOld = null;
 				this.oStellplatzAnlieferungNew = null;
+				this.dgStellplaetze.DataSource = null;
 				if( this.edUmlagerungsauftragsnummer.Text != "" )
 				{								
 					Cursor.Current = Cursors.WaitCursor;	
@@ -463,7 +464,7 @@ namespace RaldaDex
 					if( srGetAnlieferungsstpListOk.ResultOK && liStellplatzAnlieferungFuerVorschlag != null && liStellplatzAnlieferungFuerVorschlag.Count() > 0 )
 					{
 					    // Vorschlag = alter Stellplatz?
-					    foreach (var stellplatz in liStellplatzAnlieferungFuerVorschlag.Where(stellplatz => stellplatz.Stplid != this.oStellplatzAnlieferungOld.Stplid))
+					    foreach (var stellplatz in liStellplatzAnlieferungFuerVorschlag.Where(stellplatz => this.oStellplatzAnlieferungOld == null || stellplatz.Stplid != this.oStellplatzAnlieferungOld.Stplid))
 					    {
 					        // The first spot that differs from the current target is suggested; if
 					        // every listed spot equals it, nothing is suggested and Save stays
