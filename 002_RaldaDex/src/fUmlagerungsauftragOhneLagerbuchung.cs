@@ -138,6 +138,7 @@ namespace RaldaDex
             if (anlResult.ResultOK && oStellplatzAnlieferung != null)
             {
                 edZielstellplatz.Text = oStellplatzAnlieferung.Stplkode.Trim();
+                dgStellplaetze.DataSource = null;
                 laInfo.Text = "Mit Umbuchen bestätigen";
             }
             else
