@@ -58,11 +58,13 @@ namespace RaldaDex
             {
                 MessageBox.Show("Bestellung nicht übergeben!");
                 Close();
+                return;
             }
             if (this.bestellbewegungen == null || this.bestellbewegungen.Count() == 0)
             {
                 MessageBox.Show("Bewegungen nicht übergeben!");
                 Close();
+                return;
             }
             // eklfsid is always empty at this point, so this check in effect requires a delivery
             // note number.
@@ -70,6 +72,7 @@ namespace RaldaDex
             {
                 MessageBox.Show("Lieferscheindaten nicht übergeben!");
                 Close();
+                return;
             }
 
             this.edBestellung.Text = bestellung.Dokument;
