@@ -247,9 +247,14 @@ namespace RaldaDex
             {
                 if (!string.IsNullOrEmpty(edDruckerNr.Text))
                 {
-                    // Convert.ToInt16 throws on non-numeric or out-of-range input; only a positive
-                    // number leads to a print job.
-                    int iDruckerNr = Convert.ToInt16(edDruckerNr.Text);
+                    // Non-numeric or out-of-range input counts as 0; only a positive number leads
+                    // to a print job.
+                    int iDruckerNr = 0;
+                    try
+                    {
+                        iDruckerNr = Convert.ToInt16(edDruckerNr.Text);
+                    }
+                    catch { }
                     if (iDruckerNr > 0)
                     {
                         ServiceResult oResJob = TalrinixProxy.Try(q => q.CreateJobexecparameterForPrintingEtiketteRohmaterial(
