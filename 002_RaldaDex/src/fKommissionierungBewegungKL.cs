@@ -215,6 +215,7 @@ namespace RaldaDex
                         // MengeErfasst is rebuilt from the server's pallet numbers for this
                         // position rather than added locally. This keeps it equal to the sum of
                         // all booked Kollonrmenge values.
+                        double mengeErfasstVorher = this.oVkLadelistePosition.MengeErfasst;
                         this.oVkLadelistePosition.MengeErfasst = 0.0;
                         // The current pallet is cleared so that it reflects only what the server
                         // reports back after this booking.
@@ -255,6 +256,12 @@ namespace RaldaDex
                                 }
                                 this.edPalette.Text = this.oKollonr.Kollonr.Trim();
                             }
+                        }
+                        if (!result2.ResultOK)
+                        {
+                            // The booking is saved, so without the server's count it is added locally.
+                            this.oVkLadelistePosition.MengeErfasst = mengeErfasstVorher + menge;
+                            MessageBox.Show(result2.GetErrorFromServiceResult("DE"), "Kommissionierung", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                         }
                         // Reload with inReloadFallsNichtFertig true. The form stays on this
                         // position while quantity is still open, and advances once it is complete.
@@ -620,11 +627,11 @@ namespace RaldaDex
                 Pocket.RALNONO.Radix.Talrinix.TalrinixNS.ServiceResult res = TalrinixProxy.Try(q => q.GetStellplatzsumme(this.oStellplatz.Stplid, this.oArtikel.Artid, sSNID, out oMenge));
                 if (res.ResultOK)
                 {
-                    // Quantity proposal: when the location holds less than the ordered quantity,
-                    // the location stock is proposed, otherwise the open rest. Example: ordered
-                    // 10, captured 4, stock 20 gives 6; stock 7 gives 7.
+                    // Quantity proposal: when the location holds less than the open rest, the
+                    // location stock is proposed, otherwise the open rest. Example: ordered 10,
+                    // captured 4, stock 20 gives 6; stock 5 gives 5.
                     double mengeOffen = this.oVkLadelistePosition.Menge - this.oVkLadelistePosition.MengeErfasst;
-                    if (oMenge.Menge < this.oVkLadelistePosition.Menge)
+                    if (oMenge.Menge < mengeOffen)
                     {
                         this.edMenge.Text = Common.ConvertTo(oMenge.Menge, 3);
                     }
