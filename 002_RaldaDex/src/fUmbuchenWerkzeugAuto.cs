@@ -545,9 +545,8 @@ namespace RaldaDex
 			int iArbscheinNr = 0;
 			if (!String.IsNullOrEmpty(edArbeitsschein.Text))
 			{
-				// Non-numeric input makes Convert.ToInt32 throw; an empty field becomes order
-				// number 0.
-				iArbscheinNr = Convert.ToInt32(edArbeitsschein.Text);
+				// An empty or non-numeric field becomes order number 0.
+				Int32.TryParse(edArbeitsschein.Text, out iArbscheinNr);
 			}
 			iPos = 0;
 			// InitForm clears the previous order and list before the new lookup, so a failed
