@@ -5,13 +5,13 @@ set -euo pipefail
 cd "$(dirname "$0")"
 PORT="${PORT:-8731}"
 dotnet build -v q stubs/TalrinixServer/TalrinixServer.csproj
-dotnet build -v q 002_RaldaDex/RaldaDex.csproj
+dotnet build -v q RaldaDex/RaldaDex.csproj
 mono stubs/TalrinixServer/bin/Debug/net48/TalrinixServer.exe "$PORT" &
 STANDIN=$!
 trap 'kill $STANDIN 2>/dev/null' EXIT
 export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then
-    mono 002_RaldaDex/bin/Debug/net48/RaldaDex.exe
+    mono RaldaDex/bin/Debug/net48/RaldaDex.exe
 else
-    xvfb-run -a mono 002_RaldaDex/bin/Debug/net48/RaldaDex.exe
+    xvfb-run -a mono RaldaDex/bin/Debug/net48/RaldaDex.exe
 fi
