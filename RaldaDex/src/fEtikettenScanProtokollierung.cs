@@ -49,12 +49,12 @@ namespace RaldaDex
         }
 
         /// <summary>
-        /// Only Enter (char 13) starts a lookup; any other key just edits the scan text.
+        /// Only Enter starts a lookup; any other key just edits the scan text.
         /// </summary>
         private void edPackstuecketikette_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Return
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Ist der Scan leer?
                 if (String.IsNullOrEmpty(this.edPackstuecketikette.Text))

@@ -61,7 +61,7 @@ public class fRueckmeldungAutomotive : Form
   /// </summary>
   private void edArbeitsschein_KeyPress(object sender, KeyPressEventArgs e)
   {
-    if (e.KeyChar == 13)
+    if (e.KeyChar == (char)Keys.Enter)
     {
       int iArbscheinNr;
       // An empty or non-numeric field is sent as order number 0 so the service reports the
@@ -103,7 +103,7 @@ public class fRueckmeldungAutomotive : Form
   {
     // Keys other than Enter are passed to the numeric key filter; only Enter loads serial numbers
     // and suggests a bin.
-    if (e.KeyChar != (char)13)
+    if (e.KeyChar != (char)Keys.Enter)
     {
       liArbeitsscheinseriennummer = null;
       QuareMex.HandleNumKeyPress(sender, e);
@@ -226,7 +226,7 @@ public class fRueckmeldungAutomotive : Form
   private void edStellplatz_KeyPress(object sender, KeyPressEventArgs e)
   {
     // A valid bin scanned with Enter posts at once, without pressing the button.
-    if (e.KeyChar == (char)13)
+    if (e.KeyChar == (char)Keys.Enter)
     {
       KontrolleStellplatz(sender);
       if (oStellplatz != null)
@@ -603,7 +603,7 @@ public class fRueckmeldungAutomotive : Form
   /// </summary>
   private void edMengeAusschuss_KeyPress(object sender, KeyPressEventArgs e)
   {
-    if (e.KeyChar == (char)13)
+    if (e.KeyChar == (char)Keys.Enter)
     {
       edStellplatz.Focus();
       sInfotext = "Stellplatz scannen!";

@@ -710,7 +710,7 @@ namespace RaldaDex
 
         private void edArtikel_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 KontrolleArtikel(true);
             }
@@ -737,7 +737,7 @@ namespace RaldaDex
             {
                 return;
             }
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 oStellplatzQuell = QuareMex.LesenStellplatz(sender, oDepotQuell.Depotid, true, out sInfotext);
                 CheckDataSetFocus();
@@ -778,7 +778,7 @@ namespace RaldaDex
             {
                 return;
             }
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 oStellplatzZiel = QuareMex.LesenStellplatz(sender, oDepotZiel.Depotid, true, true, out sInfotext);
                 CheckDataSetFocus();
@@ -1025,7 +1025,7 @@ namespace RaldaDex
 
         private void edMenge_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 QuareMex.ParseMenge(sender);
                 sInfotext = "";

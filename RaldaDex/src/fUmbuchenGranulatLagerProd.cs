@@ -533,7 +533,7 @@ namespace RaldaDex
         private void edArtikelBL_KeyPress(object sender, KeyPressEventArgs e)
         {
             char cKey = e.KeyChar;
-            if (cKey == (char)13)
+            if (cKey == (char)Keys.Enter)
             {
                 KontrolleArtikelBL(true);
             }
@@ -558,7 +558,7 @@ namespace RaldaDex
         private void edStellplatz_KeyPress(object sender, KeyPressEventArgs e)
         {
             char cKey = e.KeyChar;
-            if (cKey == (char)13)
+            if (cKey == (char)Keys.Enter)
             {
                 if (oArtikelBL == null)
                 {
@@ -737,7 +737,7 @@ namespace RaldaDex
         private void edArtikel_KeyPress(object sender, KeyPressEventArgs e)
         {
             char cKey = e.KeyChar;
-            if (cKey == (char)13)
+            if (cKey == (char)Keys.Enter)
             {
                 KontrolleArtikel(true);
             }
@@ -878,7 +878,7 @@ namespace RaldaDex
         private void edMenge_KeyPress(object sender, KeyPressEventArgs e)
         {
             char cKey = e.KeyChar;
-            if (cKey == (char)13)
+            if (cKey == (char)Keys.Enter)
             {
                 // Enter formats the entered quantity and moves on to the label count. Other keys
                 // are filtered to numeric input.
@@ -895,7 +895,7 @@ namespace RaldaDex
         private void edEtiketten_KeyPress(object sender, KeyPressEventArgs e)
         {
             char cKey = e.KeyChar;
-            if (cKey != (char)13)
+            if (cKey != (char)Keys.Enter)
             {
                 Common.HandleNumKeyPress(sender, e);
             }

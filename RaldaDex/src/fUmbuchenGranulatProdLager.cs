@@ -223,7 +223,7 @@ namespace RaldaDex {
 		/// Prüft und liest den Stellplatz nach Bestätigung mit Enter.
 		/// </summary>
 		private void edStellplatz_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) {
-			if (e.KeyChar == 13) {
+			if (e.KeyChar == (char)Keys.Enter) {
 				// The "Artikel fehlt" text is overwritten by LesenStellplatz below, which still
 				// runs.
 				if (oArtikel == null) {
@@ -335,7 +335,7 @@ namespace RaldaDex {
 		}
 
 		private void edArtikel_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) {
-			if (e.KeyChar == 13) {
+			if (e.KeyChar == (char)Keys.Enter) {
 				KontrolleArtikel(true);
 			}
 		}
@@ -499,7 +499,7 @@ namespace RaldaDex {
 
 		#region Menge
 		private void edMenge_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) {
-			if (e.KeyChar == 13) {
+			if (e.KeyChar == (char)Keys.Enter) {
 				// Enter parses the quantity and moves on to the label count.
 				QuareMex.ParseMenge(sender);
 
@@ -513,7 +513,7 @@ namespace RaldaDex {
 
 		private void edEtiketten_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) {
 			// Enter passes through unfiltered; all other keys are limited to numeric input.
-			if (e.KeyChar != 13) {
+			if (e.KeyChar != (char)Keys.Enter) {
 				Pocket.RALNONO.Radix.Common.HandleNumKeyPress(sender, e);
 			}
 		}

@@ -415,7 +415,7 @@ namespace RaldaDex
 
         private void edArtikel_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 KontrolleArtikel(true);
         }
 
@@ -430,7 +430,7 @@ namespace RaldaDex
    
         private void edQuellstellplatz_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 oStellplatz_Quelle = QuareMex.LesenStellplatz(sender, "", true, out sInfotext);
                 if (oStellplatz_Quelle != null)
@@ -454,7 +454,7 @@ namespace RaldaDex
 
         private void edZielstellplatz_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 oStellplatz_Ziel = QuareMex.LesenStellplatz(sender, "", true, out sInfotext);
                 if (oStellplatz_Ziel != null)
@@ -488,7 +488,7 @@ namespace RaldaDex
 
         private void cbSN_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 setSeriennummer();
                 if (oSeriennummer == null)

@@ -106,7 +106,7 @@ namespace RaldaDex
 
 		private void edMenge_KeyPress(Object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
             {
 				QuareMex.ParseMenge(sender);
 
@@ -348,7 +348,7 @@ namespace RaldaDex
 
 		private void edEkLfsbewId_KeyPress(Object sender, KeyPressEventArgs e)
 		{
-			if(e.KeyChar == (char)13)
+			if(e.KeyChar == (char)Keys.Enter)
             {
 
                 Pocket.RALNONO.Radix.EinkaufNS.ServiceResult srGetEKLieferscheinPosition = EinkaufProxy.Try(q => q.GetEKLieferscheinBewByID(edEkLfsbewId.Text, out oEKPosition));
@@ -445,7 +445,7 @@ namespace RaldaDex
 
         private void edMengeArtikel_KeyPress(Object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 setDepot(true);
         }
 
@@ -536,7 +536,7 @@ namespace RaldaDex
 
 		private void edScanstellplatz_KeyPress(object sender, KeyPressEventArgs e)
         {
-           if (e.KeyChar == (char)13)
+           if (e.KeyChar == (char)Keys.Enter)
             {
                 Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext oUserContext = Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(Settings.oUserContext);
 

@@ -1015,7 +1015,7 @@ namespace RaldaDex
 
 		private void edMenge_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				QuareMex.ParseMenge(sender);
 				Buchen();

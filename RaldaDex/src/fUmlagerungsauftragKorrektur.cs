@@ -397,8 +397,8 @@ namespace RaldaDex
 		{
 			Pocket.RALNONO.Radix.LagerNS.ServiceResult srGetStellplatzOk;
 
-			// The lookup runs only when Enter, char 13, is pressed.
-			if( e.KeyChar == (char)13 )
+			// The lookup runs only when Enter is pressed.
+			if( e.KeyChar == (char)Keys.Enter )
 			{
 				// Spots and the spot list of the previous order are cleared first, so nothing
 				// stale can be picked or saved.

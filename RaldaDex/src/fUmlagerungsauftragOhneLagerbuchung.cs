@@ -170,8 +170,8 @@ namespace RaldaDex
 
         private void edQuellstellplatz_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter (character 13) from the scanner or keyboard confirms the scanned code.
-            if (e.KeyChar == 13)
+            // Enter from the scanner or keyboard confirms the scanned code.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 LesenAbholstellplatz();
                 SetButtonState();

@@ -343,7 +343,7 @@ namespace RaldaDex
         }
         private void edArtikel_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 KontrolleArtikel(true);
             }
@@ -403,7 +403,7 @@ namespace RaldaDex
 
         private void edSeriennummer_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Parses the scanned SN text before moving on to the quantity.
                 QuareMex.ParseScan(sender, "H");
@@ -428,7 +428,7 @@ namespace RaldaDex
         {
             // Keys other than Enter are passed to the numeric key handler. Enter parses the
             // quantity and books at once.
-            if (e.KeyChar != (char)13)
+            if (e.KeyChar != (char)Keys.Enter)
             {
                 QuareMex.HandleNumKeyPress(sender, e);
                 return;

@@ -121,7 +121,7 @@ namespace RaldaDex
         }
         private void edStellplatz_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 oStellplatz = QuareMex.LesenStellplatz(sender, "", true, out sInfotext);
                 if (oStellplatz != null)
@@ -188,7 +188,7 @@ namespace RaldaDex
 
         private void edArtikel_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 KontrolleArtikel(true);
             }
@@ -290,7 +290,7 @@ namespace RaldaDex
 
         private void edMenge_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)13)
+            if (e.KeyChar != (char)Keys.Enter)
                 Common.HandleNumKeyPress(sender, e);
         }
 
