@@ -232,13 +232,13 @@ namespace RaldaDex
 				this.edArtikelBeschr.Text = this.oArtikel.Artsuchtext.Trim();
 				if (this.oArtikel.Artikeltexte != null)
 				{
-					foreach (Pocket.RALNONO.Radix.StammdatenNS.Artikeltexte current in this.oArtikel.Artikeltexte)
+					foreach (Pocket.RALNONO.Radix.StammdatenNS.Artikeltexte oArtikeltext in this.oArtikel.Artikeltexte)
 					{
 						// The German article text, when present, overrides the search text shown
 						// as the description.
-						if (current.Sprid.Trim() == "DE")
+						if (oArtikeltext.Sprid.Trim() == "DE")
 						{
-							this.edArtikelBeschr.Text = current.Arttxttextnohtml;
+							this.edArtikelBeschr.Text = oArtikeltext.Arttxttextnohtml;
 							break;
 						}
 					}
@@ -319,18 +319,18 @@ namespace RaldaDex
 				this.laInfo.Text = "SN muss ausgewählt werden";
 				return;
 			}
-			double num = Common.ConvertTo(this.edMenge.Text, 3);
+			double eMenge = Common.ConvertTo(this.edMenge.Text, 3);
 			// A quantity of zero, including unparseable input if ConvertTo yields 0, prints
 			// nothing and keeps the form as is.
-			if (num == 0.0)
+			if (eMenge == 0.0)
 			{
 				return;
 			}
 			Cursor.Current = Cursors.WaitCursor;
-			string text = "";
+			string sSNID = "";
 			if (this.oSeriennummer != null)
 			{
-				text = this.oSeriennummer.Snid;
+				sSNID = this.oSeriennummer.Snid;
 			}
 			if (!string.IsNullOrEmpty(this.edEtiketten.Text))
 			{
@@ -338,18 +338,18 @@ namespace RaldaDex
 				{
 					// Convert.ToInt16 throws on non-numeric or out-of-range input; the empty catch
 					// then skips printing, but the form is still reset below.
-					int num2 = Convert.ToInt16(this.edEtiketten.Text);
+					int iAnzahlEtiketten = Convert.ToInt16(this.edEtiketten.Text);
 					// Each label gets an equal share rounded to 3 decimals, e.g. 10 / 3 gives
 					// 3.333 per label, so the labels together may differ slightly from the entered
 					// quantity.
-					double num3 = Math.Round(num / (double)num2, 3);
+					double eMengeProEtikette = Math.Round(eMenge / iAnzahlEtiketten, 3);
 					// With no printer configured (Drucker 0 or less), nothing is printed, yet the
 					// form is still reset.
 					if (QuareMex.Settings.Drucker > 0)
 					{
-						for (int i = 1; i <= num2; i++)
+						for (int i = 1; i <= iAnzahlEtiketten; i++)
 						{
-							ServiceResult serviceResult = TalrinixProxy.Try((TalrinixService q) => q.CreateJobexecparameterForPrintingEtiketteRohmaterialWithArtikel_SN_Menge(this.oArtikel.Artid, text, QuareMex.Settings.Drucker, true, num3, true));
+							ServiceResult serviceResult = TalrinixProxy.Try((TalrinixService q) => q.CreateJobexecparameterForPrintingEtiketteRohmaterialWithArtikel_SN_Menge(this.oArtikel.Artid, sSNID, QuareMex.Settings.Drucker, true, eMengeProEtikette, true));
 							if (!serviceResult.ResultOK)
 							{
 								MessageBox.Show(Common.GetErrorFromServiceResult(serviceResult, "DE"), "Drucken Etiketten", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
