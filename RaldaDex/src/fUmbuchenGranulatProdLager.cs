@@ -408,7 +408,7 @@ namespace RaldaDex {
 			if (!oResult.ResultOK) {
 				laInfo.Text = Pocket.RALNONO.Radix.Common.GetErrorFromServiceResult(oResult, "DE");
 			}
-			else if (oMenge.Menge - Convert.ToDouble(eMenge) < 0) {
+			else if (oMenge.Menge - eMenge < 0) {
 				if (MessageBox.Show("Menge auf Produktionsstellplatz wird negativ. Weiter?", "Abfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes) {
 					return;
 				}

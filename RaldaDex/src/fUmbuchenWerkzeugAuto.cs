@@ -553,7 +553,7 @@ namespace RaldaDex
 			// lookup leaves the form empty.
 			InitForm();
 			Cursor.Current = Cursors.WaitCursor;
-			oResult = TalrinixProxy.Try(q => q.GetArbeitsscheinFromScan(iArbscheinNr, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext), out oArbeitsschein));
+			oResult = TalrinixProxy.Try(q => q.GetArbeitsscheinFromScan(iArbscheinNr, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), out oArbeitsschein));
 			if (!oResult.ResultOK)
 			{
 				sInfotext = Common.GetErrorFromServiceResult(oResult, "DE");
@@ -565,7 +565,7 @@ namespace RaldaDex
 			{
 				edArbeitsschein.Text = oArbeitsschein.Arbschnummer.ToString("0");
 
-				oResult = TalrinixProxy.Try(q => q.GetArbeitsscheinProduktionstueckliste(oArbeitsschein.Arbschid, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext), out liArbeitsscheinproduktionstueckliste, out liArbeitsscheinproduktionstuecklisteRestmenge));
+				oResult = TalrinixProxy.Try(q => q.GetArbeitsscheinProduktionstueckliste(oArbeitsschein.Arbschid, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), out liArbeitsscheinproduktionstueckliste, out liArbeitsscheinproduktionstuecklisteRestmenge));
 				if (!oResult.ResultOK)
 				{
 					Cursor.Current = Cursors.Default;
@@ -878,7 +878,7 @@ namespace RaldaDex
 			double dblMengeSt;
 			if (oResult.ResultOK)
 			{
-				dblMengeSt = (double)oMenge.Menge;
+				dblMengeSt = oMenge.Menge;
 			}
 			else
 			{
@@ -930,14 +930,14 @@ namespace RaldaDex
 				if (MessageBox.Show("Sperren Artikel erforderlich?", "Stellplatz sperren", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
 					Pocket.RALNONO.Radix.LagerNS.ServiceResult oResultSetStellplatzSperre;
-					oResultSetStellplatzSperre = LagerProxy.Try(q=>q.SetStellplatzSummenStatus(oStellplatz.Stplid, oArtikel.Artid, Pocket.RALNONO.Radix.LagerNS.Stellplatzstatus.Gesperrt, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext)));
+					oResultSetStellplatzSperre = LagerProxy.Try(q=>q.SetStellplatzSummenStatus(oStellplatz.Stplid, oArtikel.Artid, Pocket.RALNONO.Radix.LagerNS.Stellplatzstatus.Gesperrt, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>(QuareMex.Settings.oUserContext)));
 					// The correction item is created only after the bin block succeeded; its own
 					// result is not checked.
 					if (oResultSetStellplatzSperre.ResultOK)
 					{
 						Cursor.Current = Cursors.WaitCursor;
 						Pocket.RALNONO.Radix.LagerNS.ServiceResult oResultWerkenAufKontrolle;
-						oResultWerkenAufKontrolle = LagerProxy.Try(q=>q.CreateLagerkorrekturbriefkastenItem(oArtikel.Artid, "", "", oStellplatz.Stplid, "Artikel auf Stellplatz sperren", Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext)));
+						oResultWerkenAufKontrolle = LagerProxy.Try(q=>q.CreateLagerkorrekturbriefkastenItem(oArtikel.Artid, "", "", oStellplatz.Stplid, "Artikel auf Stellplatz sperren", Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>(QuareMex.Settings.oUserContext)));
 
 						Cursor.Current = Cursors.Default;
 					}
@@ -967,7 +967,7 @@ namespace RaldaDex
 				// that crosses midnight yields a stop value smaller than the start value.
 				tsStart = new TimeSpan(dtStartArbeitsschein.Hour, dtStartArbeitsschein.Minute, dtStartArbeitsschein.Second);
 				tsStop = new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-				oResultWarenentnahmestart = TalrinixProxy.Try(q=>q.InsertMitarbeiterzeitStartStopWarenentnahme(Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext), oArbeitsschein.Arbschid, dtStartArbeitsschein.Date, true, Convert.ToInt32(tsStart.TotalSeconds), true, Convert.ToInt32(tsStop.TotalSeconds), true, sBemerkung));
+				oResultWarenentnahmestart = TalrinixProxy.Try(q=>q.InsertMitarbeiterzeitStartStopWarenentnahme(Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), oArbeitsschein.Arbschid, dtStartArbeitsschein.Date, true, Convert.ToInt32(tsStart.TotalSeconds), true, Convert.ToInt32(tsStop.TotalSeconds), true, sBemerkung));
 				if (!oResultWarenentnahmestart.ResultOK)
 				{
 					MessageBox.Show(Common.GetErrorFromServiceResult(oResultWarenentnahmestart, "DE"), "Fehler Mitarbeiterzeit speichern", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -978,12 +978,12 @@ namespace RaldaDex
 
 			// sLagerID is passed in and receives the returned ID, so consecutive bookings of one
 			// order share it until InitForm resets it to an empty string.
-			oResult = TalrinixProxy.Try(q=>q.CreateArbeitsscheinLagerbuchungUmbuchung(oArbeitsschein.Arbschid, oArbeitsscheinproduktionstueckliste.Prodstuid, oArtikel.Artid, oArtikel.Massid, sSNID, oStellplatz.Stplid, oArbeitsscheinproduktionstueckliste.Stplidproduktion, sLagerID, Convert.ToDouble(eMenge), true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext), out sLagerID));
+			oResult = TalrinixProxy.Try(q=>q.CreateArbeitsscheinLagerbuchungUmbuchung(oArbeitsschein.Arbschid, oArbeitsscheinproduktionstueckliste.Prodstuid, oArtikel.Artid, oArtikel.Massid, sSNID, oStellplatz.Stplid, oArbeitsscheinproduktionstueckliste.Stplidproduktion, sLagerID, eMenge, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), out sLagerID));
 			if (oResult.ResultOK)
 			{
 				// Writing the booked quantity over the -1 marker is what stops InitDetailForm from
 				// offering this line again.
-				oArbeitsscheinproduktionstueckliste.Mengeumbuchung = Convert.ToDouble(eMenge);
+				oArbeitsscheinproduktionstueckliste.Mengeumbuchung = eMenge;
 				MessageBox.Show("Umbuchung gespeichert", "Umbuchung Werkz./Autom. Zusatzt.", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				// When the entered quantity differed from the suggestion and was confirmed, the
 				// form neither advances nor refreshes here; the list is reloaded from the server
@@ -1042,13 +1042,13 @@ namespace RaldaDex
 			{
 				tsStart = new TimeSpan(dtStartArbeitsschein.Hour, dtStartArbeitsschein.Minute, dtStartArbeitsschein.Second);
 				tsStop = new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
-				oResultWarenentnahmestart = TalrinixProxy.Try(q=>q.InsertMitarbeiterzeitStartStopWarenentnahme(Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext), oArbeitsschein.Arbschid, dtStartArbeitsschein.Date, true, Convert.ToInt32(tsStart.TotalSeconds), true, Convert.ToInt32(tsStop.TotalSeconds), true, "Gesamten Arbeitsschein"));
+				oResultWarenentnahmestart = TalrinixProxy.Try(q=>q.InsertMitarbeiterzeitStartStopWarenentnahme(Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), oArbeitsschein.Arbschid, dtStartArbeitsschein.Date, true, Convert.ToInt32(tsStart.TotalSeconds), true, Convert.ToInt32(tsStop.TotalSeconds), true, "Gesamten Arbeitsschein"));
 				if (!oResultWarenentnahmestart.ResultOK)
 				{
 					MessageBox.Show(Common.GetErrorFromServiceResult(oResultWarenentnahmestart, "DE"), "Fehler Mitarbeiterzeit speichern", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 			}
-			oResult = TalrinixProxy.Try(q=>q.GetArbeitsscheinProduktionstueckliste(oArbeitsschein.Arbschid, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext), out liArbeitsscheinproduktionstueckliste, out liArbeitsscheinproduktionstuecklisteRestmenge));
+			oResult = TalrinixProxy.Try(q=>q.GetArbeitsscheinProduktionstueckliste(oArbeitsschein.Arbschid, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), out liArbeitsscheinproduktionstueckliste, out liArbeitsscheinproduktionstuecklisteRestmenge));
 			if (!oResult.ResultOK)
 			{
 				Cursor.Current = Cursors.Default;
@@ -1069,7 +1069,7 @@ namespace RaldaDex
 				// booked and the form unreset.
 				foreach (Arbeitsscheinproduktionstueckliste oPos in liArbeitsscheinproduktionstueckliste)
 				{
-					oResult = TalrinixProxy.Try(q=>q.CreateArbeitsscheinLagerbuchungUmbuchung(oArbeitsschein.Arbschid, oPos.Prodstuid, oPos.Artid, oPos.MassidArtikel, oPos.Snid, oPos.Stplid, oPos.Stplidproduktion, sLagerID, oPos.Menge, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>((IUserContext)QuareMex.Settings.oUserContext), out sLagerID));
+					oResult = TalrinixProxy.Try(q=>q.CreateArbeitsscheinLagerbuchungUmbuchung(oArbeitsschein.Arbschid, oPos.Prodstuid, oPos.Artid, oPos.MassidArtikel, oPos.Snid, oPos.Stplid, oPos.Stplidproduktion, sLagerID, oPos.Menge, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), out sLagerID));
 					if (!oResult.ResultOK)
 					{
 						laInfo.Text = Common.GetErrorFromServiceResult(oResult, "DE");
