@@ -398,11 +398,16 @@ namespace RaldaDex {
 				return;
 			}
 
+			string sSNID = "";
+			if (oSeriennummer != null) {
+				sSNID = oSeriennummer.Snid;
+			}
+
 			// prüfen ob der verfügbare Bestand überschritten wird wenn in negative Menge gebucht wird
 			Stellplatzsumme oMenge = null;
 			// Passes the article and serial ids, so the check compares against this article's stock
 			// on the production location.
-			ServiceResult oResult = TalrinixProxy.Try(oProxy => oProxy.GetStellplatzsumme(oStellplatzProd.Stplid, oArtikel.Artid, (oSeriennummer != null ? oSeriennummer.Snid : ""), out oMenge));
+			ServiceResult oResult = TalrinixProxy.Try(oProxy => oProxy.GetStellplatzsumme(oStellplatzProd.Stplid, oArtikel.Artid, sSNID, out oMenge));
 			// If the stock query fails, the error is shown but the booking still goes ahead
 			// without the question.
 			if (!oResult.ResultOK) {
@@ -415,11 +420,6 @@ namespace RaldaDex {
 			}
 
 			Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-
-			string sSNID = "";
-			if (oSeriennummer != null) {
-				sSNID = oSeriennummer.Snid;
-			}
 
 			Lagerbewegung oLagerbewegungCreated = null;
 
