@@ -413,12 +413,11 @@ public class fRueckmeldungAutomotive : Form
 
     if (!oResultAS.ResultOK)
     {
+      InitForm();
       laInfo.Text = oResultAS.GetErrorFromServiceResult("DE");
       BenutzerProxy.Try(q => q.CreateProtokollEintrag(
           Common.ConvertUserContext<Pocket.RALNONO.Radix.BenutzerNS.UserContext>(QuareMex.Settings.oUserContext),
           "WS-ERROR", "PDA-RUECKMELDUNG", "GetArbeitsscheinFromScan: " + oResultAS.GetErrorFromServiceResult("DE")));
-      InitForm();
-      laInfo.Text = oResultAS.GetErrorFromServiceResult("DE");
       return;
     }
 
