@@ -249,12 +249,8 @@ namespace RaldaDex
                 {
                     // Non-numeric or out-of-range input counts as 0; only a positive number leads
                     // to a print job.
-                    int iDruckerNr = 0;
-                    try
-                    {
-                        iDruckerNr = Convert.ToInt16(edDruckerNr.Text);
-                    }
-                    catch { }
+                    short iDruckerNr;
+                    Int16.TryParse(edDruckerNr.Text, out iDruckerNr);
                     if (iDruckerNr > 0)
                     {
                         ServiceResult oResJob = TalrinixProxy.Try(q => q.CreateJobexecparameterForPrintingEtiketteRohmaterial(
