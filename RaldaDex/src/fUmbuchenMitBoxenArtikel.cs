@@ -436,7 +436,10 @@ namespace RaldaDex
             else
             {
                 // Initialisieren Boxen
-                foreach (QuareMex.Umlagerungsbox oBoxen in ioUmlagerungsboxen.Where(q => q.Umbuchungerstellt == ""))
+                // Only posted boxes have a movement to assign. A failed assignment is shown
+                // instead of the success message.
+                sInfotext = "";
+                foreach (QuareMex.Umlagerungsbox oBoxen in ioUmlagerungsboxen.Where(q => q.Umbuchungerstellt == "" && q.Lagerbewid != ""))
                 {
                     Pocket.RALNONO.Radix.LagerNS.UserContext oUserContext = Common.ConvertUserContext<Pocket.RALNONO.Radix.LagerNS.UserContext>(QuareMex.Settings.oUserContext);
                     var resServiceResult = LagerProxy.Try(q => q.SetLagerbewegungStellplatz(oBoxen.Lagerid, oBoxen.Lagerbewposition, true,
@@ -452,7 +455,7 @@ namespace RaldaDex
                         oBoxen.Umbuchungerstellt = "Ja";
                     }
                 }
-                MessageBox.Show("Umbuchung erstellt", "Umbuchung", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(string.IsNullOrEmpty(sInfotext) ? "Umbuchung erstellt" : sInfotext, "Umbuchung", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 this.Close();
             }
 
@@ -544,7 +547,7 @@ namespace RaldaDex
                 var resServiceResult = TalrinixProxy.Try(q => q.GetStellplatzsumme(oStellplatz_Quelle.Stplid, oArtikel.Artid,
                                                                                 sSNID, out oMenge));
 
-                if (resServiceResult.ResultOK == true && oUmlagerungsbox.Artdepstplmindestbestand > oMenge.Menge)
+                if (resServiceResult.ResultOK == true && oUmlagerungsbox != null && oUmlagerungsbox.Artdepstplmindestbestand > oMenge.Menge)
                     edMenge.Text = Common.ConvertTo(oMenge.Menge, 3);
             }
         }

@@ -572,6 +572,7 @@ namespace RaldaDex
             if (oSeriennummer != null) sSNID = oSeriennummer.Snid;
 
             Stellplatz oStellplatzAnlieferung = null;
+            int iEilauftrag = 0;
             if (oStellplatz_Ziel != null)
             {
                 if (oStellplatz_Ziel.Stplstaplerstellplatz == StaplerstellplatzArt.Abholstellplatz || oStellplatz_Ziel.Stplstaplerstellplatz == StaplerstellplatzArt.AbholUndAnlieferungsstellplatz)
@@ -582,6 +583,7 @@ namespace RaldaDex
                         fmEingabeAnlieferungsstellplatz.inArtikelID = oArtikel.Artid;
                         if (fmEingabeAnlieferungsstellplatz.ShowDialog() == DialogResult.OK)
                         {
+                            iEilauftrag = fmEingabeAnlieferungsstellplatz.ioEilauftrag;
                             if (!String.IsNullOrEmpty(fmEingabeAnlieferungsstellplatz.ioStellplatz_AnlieferungID))
                             {
                                 Cursor.Current = Cursors.WaitCursor;
@@ -617,6 +619,7 @@ namespace RaldaDex
                     ioLagerID = oLagerbewegungCreated.Lagerid;
                     QuareMex.Settings.PDAStellplatzKode = oStellplatz_Ziel.Stplkode.Trim();
                     QuareMex.Settings.Save();
+                    ErstellenUmlagerungsauftrag(oStellplatzAnlieferung, iEilauftrag);
                     MessageBox.Show("Umbuchung erstellt", "Umbuchung", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     InitForm();
                     sInfotext = "Scan Quellstellplatz";
@@ -631,6 +634,7 @@ namespace RaldaDex
                 Pocket.RALNONO.Radix.LagerNS.ServiceResult eResult = LagerProxy.Try(q => q.CreateLagerbuchungInterneUmbuchung(oArtikel.Artid, "", sSNID, eMenge, true, oStellplatz_Quelle.Depotid, oStellplatz_Quelle.Stplid, oStellplatz_Ziel.Depotid, oStellplatz_Ziel.Stplid, default(Pocket.RALNONO.Radix.LagerNS.KontrolleVerfuegbarkeit), true, oUserContext, out Pocket.RALNONO.Radix.LagerNS.Lagerbewegung oLagerbewegungCreated));
                 if (eResult != null && eResult.ResultOK)
                 {
+                    ErstellenUmlagerungsauftrag(oStellplatzAnlieferung, iEilauftrag);
                     MessageBox.Show("Umbuchung erstellt", "Umbuchung", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     InitForm();
                     sInfotext = "Scan Quellstellplatz";
@@ -638,6 +642,28 @@ namespace RaldaDex
                 }
                 else
                     laInfo.Text = Common.GetErrorFromServiceResult(eResult, "DE");
+            }
+        }
+
+        /// <summary>
+        /// After a booking onto a pickup location, orders the move from there to the delivery
+        /// location chosen in fEingabeAnlieferungsstellplatz. A failed order is shown and logged;
+        /// the booking stands.
+        /// </summary>
+        private void ErstellenUmlagerungsauftrag(Stellplatz oStellplatzAnlieferung, int iEilauftrag)
+        {
+            if (oStellplatzAnlieferung == null)
+                return;
+
+            Cursor.Current = Cursors.WaitCursor;
+            string outID = "";
+            ServiceResult eResult = TalrinixProxy.Try(q => q.CreateUmlagerungsauftrag(oStellplatz_Ziel.Stplid, oStellplatzAnlieferung.Stplid, iEilauftrag, true, 1, true, Common.ConvertUserContext<Pocket.RALNONO.Radix.Talrinix.TalrinixNS.UserContext>(QuareMex.Settings.oUserContext), out outID));
+            Cursor.Current = Cursors.Default;
+            if (!eResult.ResultOK)
+            {
+                string sMeldung = Common.GetErrorFromServiceResult(eResult, "DE");
+                MessageBox.Show(sMeldung, "Umlagerungsauftrag", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                BenutzerProxy.Try(q => q.CreateProtokollEintrag(Common.ConvertUserContext<Pocket.RALNONO.Radix.BenutzerNS.UserContext>(QuareMex.Settings.oUserContext), "WS-ERROR", "PDA-UMLAGERUNGSAUFTRAG", sMeldung));
             }
         }
     }

@@ -278,6 +278,8 @@ namespace RaldaDex
             this.bestellung = null;
             if (this.Grid.VisibleRowCount > 0 && this.Grid.CurrentRowIndex > -1)
             {
+                // As with a double-click, an order chosen in the grid gets no scanned barcode data.
+                this.barcodeScanned = null;
                 this.bestellung = this.bestellungen[this.Grid.CurrentRowIndex];
                 this.Buchen();
             }

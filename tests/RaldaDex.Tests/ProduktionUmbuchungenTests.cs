@@ -263,6 +263,52 @@ namespace RaldaDex.Tests
         }
 
         [Fact]
+        public void Boxen_LeereBoxBestaetigtUndNachDerLetztenBoxGescannt_ZweiterStartBuchtDenRest()
+        {
+            using (StandIn standIn = new StandIn())
+            using (Bildschirm b = new Bildschirm())
+            {
+                standIn.Anmelden();
+                QuareMex.Settings.PDAStellplatzKode = "WAGEN1";
+                fUmbuchenMitBoxen f = b.Zeigen(new fUmbuchenMitBoxen());
+                Bildschirm.Eingeben(f, "edBox", "MB100-PROD");
+                Bildschirm.Eingeben(f, "edBox", "STAB300-PROD");
+
+                // The MB100 box is skipped and left empty; the transfer is confirmed all the same.
+                b.Bei<fUmbuchenMitBoxenArtikel>(d =>
+                {
+                    Bildschirm.Klicken(d, "btnNext");
+                    Bildschirm.Eingeben(d, "edQuellstellplatz", "ROH-02");
+                    Bildschirm.Eingeben(d, "edArtikel", "STAB300");
+                    Bildschirm.Eingeben(d, "edMenge", "8");
+                });
+                Bildschirm.Klicken(f, "btnStart");
+                Assert.Equal(new[] { "Umbuchung erstellt", "Nicht alle Artikel umgebucht." }, b.Meldungen.Skip(b.Meldungen.Count - 2));
+
+                // The last box is booked, finishing is declined, and an article is scanned with no box left.
+                string menge = null;
+                b.Bei<fUmbuchenMitBoxenArtikel>(d =>
+                {
+                    b.Antwort = DialogResult.No;
+                    Bildschirm.Eingeben(d, "edQuellstellplatz", "ROH-01");
+                    Bildschirm.Eingeben(d, "edArtikel", "MB100");
+                    Bildschirm.Eingeben(d, "edMenge", "25");
+                    Bildschirm.Eingeben(d, "edQuellstellplatz", "ROH-01");
+                    Bildschirm.Eingeben(d, "edArtikel", "MB100");
+                    menge = Bildschirm.Info(d) + " " + Bildschirm.Feld<TextBox>(d, "edMenge").Text;
+                    b.Antwort = DialogResult.Yes;
+                    Bildschirm.Klicken(d, "btnNext");
+                });
+                Bildschirm.Klicken(f, "btnStart");
+
+                Assert.Equal("Menge eingeben ", menge);
+                Assert.Equal("Artikel umgebucht. Boxen an die Pro.Stellplätze stellen!", b.Meldungen.Last());
+                Assert.Equal(25, standIn.Zustand.Menge("S4", "R-A3", ""));
+                Assert.Equal(8, standIn.Zustand.Menge("S4", "R-A4", "R-SN6"));
+            }
+        }
+
+        [Fact]
         public void Boxen_OhneBestand_BoxWiederZurueckstellen()
         {
             using (StandIn standIn = new StandIn())
@@ -305,6 +351,7 @@ namespace RaldaDex.Tests
                 Bildschirm.Klicken(f, "btnStart");
 
                 Assert.Equal("Nicht alle Artikel umgebucht.", b.Meldungen.Last());
+                Assert.Equal("Lagerbewegung nicht gefunden", b.Meldungen[b.Meldungen.Count - 2]);
                 Assert.Equal(25, standIn.Zustand.Menge("S6", "R-A3", ""));
                 Assert.Equal(0, standIn.Zustand.Menge("S4", "R-A3", ""));
                 Assert.Equal(8, standIn.Zustand.Menge("S4", "R-A4", "R-SN6"));

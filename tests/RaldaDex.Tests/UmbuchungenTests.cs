@@ -126,6 +126,31 @@ namespace RaldaDex.Tests
         }
 
         [Fact]
+        public void ManuellesUmbuchen_AufPalettenplatz_ErstelltUmlagerungsauftragZumGewaehltenAnlieferungsstellplatz()
+        {
+            using (StandIn standIn = new StandIn())
+            using (Bildschirm b = new Bildschirm())
+            {
+                standIn.Anmelden();
+                b.Bei<fEingabeAnlieferungsstellplatz>(d =>
+                {
+                    Bildschirm.Feld<CheckBox>(d, "cbEilauftrag").Checked = true;
+                    Bildschirm.Klicken(d, "btWeiter");
+                });
+                fUmbuchenStellplatz f = b.Zeigen(new fUmbuchenStellplatz());
+                Bildschirm.Eingeben(f, "edQuellstellplatz", "A-01-01");
+                Bildschirm.Eingeben(f, "edArtikel", "SCHRAUBE-M8");
+                Bildschirm.Eingeben(f, "edMenge", "20");
+                Bildschirm.Eingeben(f, "edZielstellplatz", "PAL-01");
+
+                Assert.Equal(new[] { "Umbuchung erstellt" }, b.Meldungen);
+                Assert.Equal(320, standIn.Zustand.Menge("S7", "A1", ""));
+                TalrinixServer.UmlagerungsauftragSatz auftrag = Assert.Single(standIn.Zustand.Umlagerungsauftraege, q => q.QuellStplid == "S7");
+                Assert.Equal("S8 1", auftrag.ZielStplid + " " + auftrag.Prioritaet);
+            }
+        }
+
+        [Fact]
         public void ManuellesUmbuchen_ArtikelNichtAufStellplatzUndOhneSeriennummer_BuchtNichts()
         {
             using (StandIn standIn = new StandIn())

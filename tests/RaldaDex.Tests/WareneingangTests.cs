@@ -126,9 +126,15 @@ namespace RaldaDex.Tests
                     Bildschirm.Klicken(f, "btBuchen");
                     Bildschirm.Klicken(f, "btBeenden");
                 });
-                Bildschirm.Eingeben(Wareneingang(b, "4730"), "edBestellung", "B4501/SCHRAUBE-M8/20");
-
+                fWareneingang w = Wareneingang(b, "4730");
+                Bildschirm.Eingeben(w, "edBestellung", "B4501/SCHRAUBE-M8/20");
                 Assert.Equal("SCHRAUBE-M8 20", vorbelegt);
+
+                // Order 4502 (2025), picked in the grid afterwards, gets nothing of the earlier scan.
+                b.Bei<fWareneingangsbuchung>(f => { vorbelegt = Bildschirm.Feld<Control>(f, "edArtikel").Text; Bildschirm.Klicken(f, "btBeenden"); });
+                Bildschirm.Feld<DataGrid>(w, "Grid").CurrentRowIndex = 1;
+                Bildschirm.Klicken(w, "btBuchen");
+                Assert.Equal("", vorbelegt);
                 Assert.Single(z.EKLieferscheine, q => q.Nummer == "4730");
                 Assert.Equal(new[] { "A1:100", "A2:300", "A1:20" }, z.EKLieferscheine.Single(q => q.EklfsID == "EKL1").Positionen.Select(q => q.Artid + ":" + q.Menge));
             }
